@@ -7,125 +7,48 @@ using UnityEngine;
 /// for the values to be set or read. A field that no call to localisationdata has assigned stays at
 /// its default, which is null for both the string and the Texture fields.
 /// </summary>
-public class JalvonixEngineData : MonoBehaviour
+public partial class JalvonixEngineData : MonoBehaviour
 {
-	/// <summary>
-	/// Only language indices 1 to 14 assign this. Index 0 and index 15 never assign it. After
-	/// switching to either of those, it keeps whatever an earlier call stored, or stays null if no
-	/// earlier call set it.
-	/// </summary>
-	public static string ApplicationName;
 
-	/// <summary>
-	/// Index 15 never assigns this string. That language reads shareIssuesbuttonhindi instead, so
-	/// this keeps its earlier value after a switch to index 15.
-	/// </summary>
-	public static string shareIssuesbutton;
 
-	/// <summary>
-	/// The six Texture fields are assigned only by index 15. No other index clears them. After
-	/// switching away from index 15 they still hold the loaded images, so callers must choose
-	/// between text and image by the current index, not by whether a Texture is null.
-	/// </summary>
-	public static Texture likeusbuttonhindi;
 
-	public static Texture shareIssuesbuttonhindi;
 
-	public static Texture rateithindi;
 
-	public static Texture removeAdshindi;
 
-	public static Texture nothankshindi;
 
-	public static Texture remindlaterhindi;
 
-	/// <summary>
-	/// This and the other text fields hold display strings with embedded "\n" line breaks. The
-	/// breaks were placed for each language, so a replacement string needs its own breaks checked
-	/// against the button or panel it fills.
-	/// </summary>
-	public static string trialperiodcontent;
 
-	public static string trialbuyunlockbutton;
 
-	public static string trialcontinuebutton;
 
-	public static string DontShowAgain;
 
-	public static string nothanks;
 
-	public static string remindlater;
 
-	public static string featureswithads;
 
-	public static string buyText;
 
-	public static string removeAds;
 
-	public static string rateit;
 
-	public static string unlockpremiumfeatures;
 
-	public static string unlockforfree;
 
-	public static string offerText;
 
-	/// <summary>
-	/// Only index 14 ever assigns this field. For every other index it holds null, or the Turkish
-	/// text if index 14 was loaded earlier in the session.
-	/// </summary>
-	public static string likeusText;
 
-	public static string waittimerbuynowbutton;
 
-	public static string waittimercontinuebutton;
 
-	/// <summary>
-	/// Each language gives waittimercontent and largewaittimercontent the same text. Both fields
-	/// still exist, so a change to one message should be copied to the other to keep the two wait
-	/// screens matching.
-	/// </summary>
-	public static string waittimercontent;
 
-	public static string largewaittimercontent;
 
-	/// <summary>
-	/// Every index sets this field and rectwaittimercontent to string.Empty. A caller that reads
-	/// either one always gets an empty string after any valid call, never null.
-	/// </summary>
-	public static string intwaittimercontent;
 
-	public static string rectwaittimercontent;
 
-	public static string buyappwriteareviewbutton;
 
-	public static string buyappmoreappsbutton;
 
-	/// <summary>
-	/// Index 0 and index 15 set this header to string.Empty. All other indices set text. A layout
-	/// that reads it must accept an empty header.
-	/// </summary>
-	public static string buyappheader;
 
-	public static string poweredby;
 
-	public static string moreappbuyappbutton;
 
-	public static string likeusbutton;
 
-	public static string moreappheader;
 
-	public static string moreappgetnowbutton;
 
-	public static string postreview;
 
-	public static string newversionfound;
 
-	public static string downloadnewversion;
 
-	public static string downloadbutton;
 
-	public static string Exitbutton;
 
 	/// <summary>
 	/// Fills the static fields for the language at Localvalue, which runs from 0 to 15. Any other
