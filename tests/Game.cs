@@ -25,6 +25,12 @@ public sealed class Game : IDisposable
 
     public Game()
     {
+        Restart();
+    }
+
+    /// <summary>A new launch on the same data folder: statics as a new process has them, an empty scene.</summary>
+    public void Restart()
+    {
         RestoreStatics();
         Engine.Reset(Data, Path.Combine(Repo, "Resources"));
     }

@@ -560,6 +560,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 			isvalue_ver = false;
 			PlayerPrefs.DeleteKey("NewMasterDetailResponse");
 			PlayerPrefs.DeleteKey("showFullAds");
+			StartCoroutine(GetFullAdsMasterDetail());
 		}
 		else
 		{

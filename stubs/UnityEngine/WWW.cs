@@ -14,6 +14,7 @@ namespace UnityEngine
     public class WWW : IDisposable
     {
         static readonly Dictionary<string, HttpClient> clients = new Dictionary<string, HttpClient>();
+        static Task previous = Task.CompletedTask;
         readonly Task task;
         byte[] data;
 
@@ -26,7 +27,9 @@ namespace UnityEngine
 
         public WWW(string url, byte[] postData, Hashtable headers)
         {
-            task = url.StartsWith("file://") ? Task.Run(() => ReadFile(url.Substring(7))) : Request(url, postData, headers);
+            // Requests go out one after another, in the order the scripts make them.
+            lock (clients)
+                task = previous = previous.ContinueWith(_ => url.StartsWith("file://") ? Task.Run(() => ReadFile(url.Substring(7))) : Request(url, postData, headers)).Unwrap();
         }
 
         void ReadFile(string path)

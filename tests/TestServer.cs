@@ -1,0 +1,42 @@
+using System.Net;
+using System.Net.Sockets;
+
+/// <summary>The stand-in server on a free port, answering from a folder of the given files; http_proxy points at it.</summary>
+public sealed class TestServer : IDisposable
+{
+    readonly string folder = Path.Combine(Path.GetTempPath(), "jalvonix-server-" + Guid.NewGuid().ToString("N"));
+    readonly EngineServer.Server server;
+
+    public TestServer(Dictionary<string, string> files)
+    {
+        Directory.CreateDirectory(folder);
+        foreach (var file in files) Write(file.Key, file.Value);
+        server = new EngineServer.Server(folder).Start();
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.Port);
+    }
+
+    public List<string> Requests { get { lock (server.Requests) return server.Requests.ToList(); } }
+
+    public void Write(string name, string content) { File.WriteAllText(Path.Combine(folder, name), content); }
+
+    public void Remove(string name) { File.Delete(Path.Combine(folder, name)); }
+
+    public void Clear() { lock (server.Requests) server.Requests.Clear(); }
+
+    /// <summary>Points http_proxy at a port where nothing listens.</summary>
+    public static void Unreachable()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+    }
+
+    public void Dispose()
+    {
+        server.Stop();
+        Environment.SetEnvironmentVariable("http_proxy", null);
+        Directory.Delete(folder, true);
+    }
+}
