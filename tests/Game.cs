@@ -13,16 +13,6 @@ public sealed class Game : IDisposable
 
     public readonly string Data = Path.Combine(Path.GetTempPath(), "jalvonix-test-" + Guid.NewGuid().ToString("N"));
 
-    public static string Repo
-    {
-        get
-        {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "Assembly-CSharp.csproj"))) dir = dir.Parent;
-            return dir.FullName;
-        }
-    }
-
     public Game()
     {
         Restart();
@@ -32,8 +22,26 @@ public sealed class Game : IDisposable
     public void Restart()
     {
         RestoreStatics();
-        Engine.Reset(Data, Path.Combine(Repo, "Resources"));
+        Engine.Reset(Data, Path.Combine(Player.Setup.Repo(), "Resources"));
     }
+
+    /// <summary>The game as the start launches it, on this data folder, with the given device settings (key=value lines).</summary>
+    public void Launch(params string[] device)
+    {
+        RestoreStatics();
+        string file = null;
+        if (device.Length > 0) File.WriteAllLines(file = Path.Combine(Data, "device.txt"), device);
+        Player.Setup.Launch(Data, 480, 800, file);
+    }
+
+    /// <summary>Stores prefs before the next launch, as an earlier run would have.</summary>
+    public void Prefs(Action store)
+    {
+        Restart();
+        store();
+    }
+
+    public static bool Drawn(string textOrTexture) { return Engine.Gui.Any(g => g.Text == textOrTexture); }
 
     /// <summary>Puts every static field of the scripts back to the value it had after type initialisation.</summary>
     static void RestoreStatics()

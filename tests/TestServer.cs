@@ -7,12 +7,20 @@ public sealed class TestServer : IDisposable
     readonly string folder = Path.Combine(Path.GetTempPath(), "jalvonix-server-" + Guid.NewGuid().ToString("N"));
     readonly EngineServer.Server server;
 
-    public TestServer(Dictionary<string, string> files)
+    public TestServer(Dictionary<string, string> files, string copyFrom = null)
     {
         Directory.CreateDirectory(folder);
+        foreach (var file in copyFrom == null ? new string[0] : Directory.GetFiles(copyFrom))
+            File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
         foreach (var file in files) Write(file.Key, file.Value);
         server = new EngineServer.Server(folder).Start();
         Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.Port);
+    }
+
+    /// <summary>The sample answers of stubs/EngineServer/data.</summary>
+    public static TestServer Sample()
+    {
+        return new TestServer(new Dictionary<string, string>(), Path.Combine(Player.Setup.Repo(), "stubs", "EngineServer", "data"));
     }
 
     public List<string> Requests { get { lock (server.Requests) return server.Requests.ToList(); } }

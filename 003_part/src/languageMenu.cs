@@ -50,6 +50,7 @@ public class languageMenu : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
+        this.mig = UnityEngine.Object.FindObjectOfType<JalvonixEngineData>();
         if (PlayerPrefs.HasKey("firsttime") == false)
         {
             this.StartCoroutine("waitforresponse");

@@ -61,6 +61,13 @@ namespace UnityEngine
             Console.WriteLine(line);
         }
 
+        /// <summary>As in Unity, an exception in a message or coroutine is logged and the frame goes on.</summary>
+        internal static void LogException(Exception e)
+        {
+            var frame = new System.Diagnostics.StackTrace(e, true).GetFrames().FirstOrDefault(f => f.GetFileLineNumber() > 0);
+            Print(e.GetType().Name + ": " + e.Message + (frame == null ? "" : " (at " + Path.GetFileName(frame.GetFileName()) + ":" + frame.GetFileLineNumber() + ")"));
+        }
+
         internal static void Warn(string line)
         {
             if (warned.Add(line)) Print("Warning: " + line);
@@ -96,8 +103,12 @@ namespace UnityEngine
                 var without = type.GetMethod(message, AnyInstance | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 var method = withArg ?? without;
                 if (method == null) continue;
-                var result = method.Invoke(target, method == withArg ? new object[] { argument ?? false } : null);
-                if (result is IEnumerator routine) StartCoroutine((MonoBehaviour)target, routine, null);
+                try
+                {
+                    var result = method.Invoke(target, method == withArg ? new object[] { argument ?? false } : null);
+                    if (result is IEnumerator routine) StartCoroutine((MonoBehaviour)target, routine, null);
+                }
+                catch (TargetInvocationException e) { LogException(e.InnerException); }
                 return;
             }
         }
@@ -209,7 +220,10 @@ namespace UnityEngine
 
         static void Step(Routine routine)
         {
-            if (!routine.Owner || !routine.Body.MoveNext()) { routines.Remove(routine); return; }
+            bool more = false;
+            try { more = routine.Owner && routine.Body.MoveNext(); }
+            catch (Exception e) { LogException(e); }
+            if (!more) { routines.Remove(routine); return; }
             routine.ResumeAt = GameTime + FrameSeconds;
             switch (routine.Body.Current)
             {

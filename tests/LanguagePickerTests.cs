@@ -1,0 +1,115 @@
+using UnityEngine;
+
+/// <summary>The language screen as the start opens it: the picker, and the trial, developer-option and upgrade dialogs over it.</summary>
+public class LanguagePickerTests
+{
+    /// <summary>The sample settings with the given tags set to other values (tag, value, tag, value...).</summary>
+    public static void SetSettings(TestServer server, params string[] tagsAndValues)
+    {
+        var settings = File.ReadAllText(Path.Combine(Player.Setup.Repo(), "stubs", "EngineServer", "data", "master_detail_sdk.php"));
+        for (int i = 0; i < tagsAndValues.Length; i += 2)
+            settings = System.Text.RegularExpressions.Regex.Replace(settings, "<" + tagsAndValues[i] + ">[^<]*<", "<" + tagsAndValues[i] + ">" + tagsAndValues[i + 1] + "<");
+        server.Write("master_detail_sdk.php", settings);
+    }
+
+    [Fact]
+    public void ATapOnATileStoresItsLanguageAndOpensMainScene()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.Launch();
+        Engine.Run(2);
+        Assert.Equal("select_language", Application.loadedLevelName);
+
+        Engine.Tap(300, 160);
+        Engine.Run(0.1);
+        Assert.Equal(2, PlayerPrefs.GetInt("localisationvalue"));
+        Assert.Equal(2, Engine.Output.Count(l => l == "[analytics] Main Menu Info / Select Language / Portuguese / 1"));
+        Assert.Equal("MainScene", Application.loadedLevelName);
+        Assert.Equal("Iniciante", UnityEngine.Object.FindObjectOfType<LocalisationScript1>().beginnermode);
+
+        game.Launch();
+        Engine.Run(1);
+        Assert.Equal("MainScene", Application.loadedLevelName);
+        Application.LoadLevel("select_language");
+        Engine.Run(1);
+        Assert.Equal("select_language", Application.loadedLevelName);
+        Engine.Back();
+        Assert.Equal("MainScene", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void AReleaseOverAnotherTileStoresNothingButStillOpensMainScene()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.Launch();
+        Engine.Run(2);
+        Engine.Tap(300, 160, 420, 160);
+        Assert.False(PlayerPrefs.HasKey("localisationvalue"));
+        Assert.DoesNotContain(Engine.Output, l => l.StartsWith("[analytics] Main Menu Info"));
+        Assert.Equal("MainScene", Application.loadedLevelName);
+    }
+
+    [Theory]
+    [InlineData(470, true)]
+    [InlineData(560, false)]
+    public void TrialDialogShowsUntilEitherButtonStoresTheKey(float buttonY, bool buy)
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        SetSettings(server, "adstartday", "1");
+        game.Prefs(() =>
+        {
+            PlayerPrefs.SetString("CurDate2", DateTime.Now.AddDays(-3).ToBinary().ToString());
+            PlayerPrefs.SetInt("localisationvalue", 2);
+        });
+        game.Launch();
+        Engine.Run(2);
+        Assert.True(Game.Drawn("Engine/Trial Period/prompt-bg"));
+        JalvonixEngineData.localisationdata(2);
+        Assert.True(Game.Drawn(JalvonixEngineData.trialcontinuebutton));
+
+        Engine.Tap(115, buttonY);
+        var waitBool = typeof(JalvonixEngineData).GetField("waitBool", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+        Assert.Equal(buy, (bool)waitBool.GetValue(null));
+        Assert.Equal("set", PlayerPrefs.GetString("TrialKey"));
+        Engine.Frame();
+        Assert.False(Game.Drawn("Engine/Trial Period/prompt-bg"));
+        Assert.Equal("select_language", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void DeveloperOptionNoteCoversTheScreenAndOpensTheSettings()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.Launch("dontKeepActivities=true");
+        Engine.Run(2);
+        Assert.Equal("Window", Engine.Gui[1].Kind);
+        Assert.Equal("Note", Engine.Gui[1].Text);
+        Assert.True(Game.Drawn("Change Settings"));
+        Engine.Tap(237, 540);
+        Assert.Contains("[android] WebViewPlugin.OpenSettingActivity()", Engine.Output);
+    }
+
+    [Theory]
+    [InlineData("1")]
+    [InlineData("2")]
+    public void UpgradePromptContinuesOrQuits(string type)
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        SetSettings(server, "versionupdate", "1.30", "versionforceupdatetype", type);
+        game.Launch();
+        Engine.Run(2);
+        Assert.True(Game.Drawn("Engine/Prompts/prompt"));
+        Assert.True(Game.Drawn(JalvonixEngineData.Full_versiontext));
+
+        Engine.Tap(300, 560);
+        Engine.Frame();
+        Assert.Equal(type == "2", Engine.QuitRequested);
+        if (type == "1") Assert.False(Game.Drawn("Engine/Prompts/prompt"));
+        else Assert.Contains("[quit]", Engine.Output);
+    }
+}
