@@ -41,6 +41,21 @@ public sealed class Game : IDisposable
         store();
     }
 
+    /// <summary>Makes a game call the way a game scene does, from its Update in the next frame.</summary>
+    public static void Call(Action call)
+    {
+        if (!UnityEngine.Object.FindObjectOfType<GameScene>())
+        {
+            var scene = new GameObject("GameScene");
+            UnityEngine.Object.DontDestroyOnLoad(scene);
+            scene.AddComponent<GameScene>();
+        }
+        GameScene.Updates.Enqueue(call);
+        Engine.Frame();
+    }
+
+    public static JalvonixEngineData EngineData { get { return UnityEngine.Object.FindObjectOfType<JalvonixEngineData>(); } }
+
     public static bool Drawn(string textOrTexture) { return Engine.Gui.Any(g => g.Text == textOrTexture); }
 
     /// <summary>Puts every static field of the scripts back to the value it had after type initialisation.</summary>
@@ -71,4 +86,14 @@ public sealed class Game : IDisposable
     {
         try { Directory.Delete(Data, true); } catch (IOException) { }
     }
+}
+
+/// <summary>A game scene's script: runs the calls a test gives it from its Update, and its OnGUI call each frame.</summary>
+public class GameScene : MonoBehaviour
+{
+    public static readonly Queue<Action> Updates = new Queue<Action>();
+    public static Action Gui;
+
+    void Update() { while (Updates.Count > 0) Updates.Dequeue()(); }
+    void OnGUI() { Gui?.Invoke(); }
 }

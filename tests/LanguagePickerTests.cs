@@ -3,15 +3,6 @@ using UnityEngine;
 /// <summary>The language screen as the start opens it: the picker, and the trial, developer-option and upgrade dialogs over it.</summary>
 public class LanguagePickerTests
 {
-    /// <summary>The sample settings with the given tags set to other values (tag, value, tag, value...).</summary>
-    public static void SetSettings(TestServer server, params string[] tagsAndValues)
-    {
-        var settings = File.ReadAllText(Path.Combine(Player.Setup.Repo(), "stubs", "EngineServer", "data", "master_detail_sdk.php"));
-        for (int i = 0; i < tagsAndValues.Length; i += 2)
-            settings = System.Text.RegularExpressions.Regex.Replace(settings, "<" + tagsAndValues[i] + ">[^<]*<", "<" + tagsAndValues[i] + ">" + tagsAndValues[i + 1] + "<");
-        server.Write("master_detail_sdk.php", settings);
-    }
-
     [Fact]
     public void ATapOnATileStoresItsLanguageAndOpensMainScene()
     {
@@ -58,7 +49,7 @@ public class LanguagePickerTests
     {
         using var game = new Game();
         using var server = TestServer.Sample();
-        SetSettings(server, "adstartday", "1");
+        server.SetSettings("adstartday", "1");
         game.Prefs(() =>
         {
             PlayerPrefs.SetString("CurDate2", DateTime.Now.AddDays(-3).ToBinary().ToString());
@@ -100,7 +91,7 @@ public class LanguagePickerTests
     {
         using var game = new Game();
         using var server = TestServer.Sample();
-        SetSettings(server, "versionupdate", "1.30", "versionforceupdatetype", type);
+        server.SetSettings("versionupdate", "1.30", "versionforceupdatetype", type);
         game.Launch();
         Engine.Run(2);
         Assert.True(Game.Drawn("Engine/Prompts/prompt"));

@@ -23,6 +23,15 @@ public sealed class TestServer : IDisposable
         return new TestServer(new Dictionary<string, string>(), Path.Combine(Player.Setup.Repo(), "stubs", "EngineServer", "data"));
     }
 
+    /// <summary>Serves the sample settings with the given tags set to other values (tag, value, tag, value...).</summary>
+    public void SetSettings(params string[] tagsAndValues)
+    {
+        var settings = File.ReadAllText(Path.Combine(Player.Setup.Repo(), "stubs", "EngineServer", "data", "master_detail_sdk.php"));
+        for (int i = 0; i < tagsAndValues.Length; i += 2)
+            settings = System.Text.RegularExpressions.Regex.Replace(settings, "<" + tagsAndValues[i] + ">[^<]*<", "<" + tagsAndValues[i] + ">" + tagsAndValues[i + 1] + "<");
+        Write("master_detail_sdk.php", settings);
+    }
+
     public List<string> Requests { get { lock (server.Requests) return server.Requests.ToList(); } }
 
     public void Write(string name, string content) { File.WriteAllText(Path.Combine(folder, name), content); }

@@ -286,7 +286,7 @@ public class BroadCast : MonoBehaviour  {
 		      
 	if(ImgList.Length !=0)
 	{
-		if(imgLink[j]!="NA")
+		if(imgLink[j].ToString()!="NA")
 		{
 	    	WWW w_broadcastImg  = new WWW(imgLink[j].ToString());
 		    StartCoroutine(waitFor_Logo(w_broadcastImg));
@@ -974,6 +974,7 @@ void checkresolution()
 						
 					}
 				}
+				SetBroadCastCategory();
 				// Type 4 is text only. commTex is given the close texture just so it is non-null
 				// when text is present.
 				if(broadcastType == "4" && broadcastText != "NA" && broadcastText != string.Empty && broadcastText != null )

@@ -438,7 +438,65 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 		}
 
+		/// <summary>
+		/// Acts once on each flag the counters set to 0: a *_CALL flag fetches the ad, a SHOW* flag
+		/// shows it and starts the count that reached its target again at the next list entry.
+		/// </summary>
 		private void FullAds_Update ()
 		{
+				if (showFullAds == 1) {
+						if (TakeFlag ("FULLNAVIGATION_CALL") | TakeFlag ("FULLLEVEL_CALL"))
+								GetFullIntAds ();
+						if (TakeFlag ("SHOWFULL_NAVIGATION")) {
+								ShowFullIntAds ();
+								temp_FullAds_Counter = 0;
+								FullNavigation_index++;
+						}
+						if (TakeFlag ("SHOWFULL_LEVEL")) {
+								ShowFullIntAds ();
+								if (temp_FullAds_LevelSuccess == FullAds_LevelSuccess) {
+										temp_FullAds_LevelSuccess = 0;
+										FullLevelsuccess_index++;
+								} else {
+										temp_FullAds_LevelFailed = 0;
+										FullLevelfailed_index++;
+								}
+						}
+				}
+				if (showRectAds == 1) {
+						if (TakeFlag ("RECTNAVIGATION_CALL") | TakeFlag ("RECTLEVEl_CALL"))
+								GetFullRectAds ();
+						if (TakeFlag ("SHOWRECT_NAVIGATION")) {
+								ShowFullRectAds ();
+								temp_RectAds_Counter = 0;
+								RectNavigation_index++;
+						}
+						if (TakeFlag ("SHOWRECT_LEVEL")) {
+								ShowFullRectAds ();
+								if (temp_RectAds_LevelSuccess == RectAds_LevelSuccess) {
+										temp_RectAds_LevelSuccess = 0;
+										RectLevelsuccess_index++;
+								} else {
+										temp_RectAds_LevelFailed = 0;
+										RectLevelfailed_index++;
+								}
+						}
+				}
+				if (Rectwaitbool) {
+						Rectwaitbool = false;
+						GetFullRectAds1 ();
+				}
+				if (Intwaitbool) {
+						Intwaitbool = false;
+						GetFullIntAds1 ();
+				}
+		}
+
+		static bool TakeFlag (string key)
+		{
+				if (!PlayerPrefs.HasKey (key) || PlayerPrefs.GetInt (key) != 0)
+						return false;
+				PlayerPrefs.DeleteKey (key);
+				return true;
 		}
 }

@@ -535,7 +535,11 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 
 	private void ShowFullIntAds()
 {
-
+	if(!showWaitTimerValue && checkInterNetConn())
+	{
+		webViewObject.setSDKFullAdViewNEW(strIntAds,DUC,Offset,Screen.width,Screen.height,AdsId,"99999",IMEI,UserAgent,AppVersionNo,Android_ID,  "NA" , Screen.height, Screen.width, IpAddress,NetResponse,"77", caldays, FullAdsscalewidth, FullAdsscaleheight, NetworkName, shouldShowId, EngVerNo,inttimeout, ADV_ID);
+		strIntAds = "NA";
+	}
 		}
 
 

@@ -1,0 +1,87 @@
+using UnityEngine;
+
+/// <summary>Full-screen, rect and wait-timer ads: the counters' game calls, JalvonixEngineData.Update -> FullAds_Update.</summary>
+public class FullAdsTests
+{
+    /// <summary>Counts toward one ad: fetched one step before the target, shown on the target.</summary>
+    static void Cycle(TestServer server, Action counter, string action, string deviceCall, int target)
+    {
+        for (int step = 1; step <= target; step++)
+        {
+            server.Clear();
+            int shown = Engine.Output.Count(l => l.StartsWith(deviceCall));
+            Game.Call(counter);
+            Engine.Run(0.2);
+            Assert.Equal(step == target - 1, server.Requests.Any(r => r.EndsWith("/" + action)));
+            Assert.Equal(step == target ? 1 : 0, Engine.Output.Count(l => l.StartsWith(deviceCall)) - shown);
+        }
+    }
+
+    [Fact]
+    public void CountersFetchOneStepEarlyShowOnTargetAndGoOnWithTheNextEntry()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        server.Write("getFullIntAds", Answers.Soap("getFullIntAds", "full-ad-html"));
+        server.Write("getFullRecAds", Answers.Soap("getFullRecAds", "rect-ad-html"));
+        game.Launch();
+        Engine.Run(2);
+        var mig = Game.EngineData;
+        const string full = "[android] WebViewPlugin.setSDKFullAdView(full-ad-html, A700, 2566,";
+        const string rect = "[android] WebViewPlugin.setSDKRectAdView(rect-ad-html, A700, 2566,";
+
+        Cycle(server, mig.FullNavigationCounter, "getFullIntAds", full, 3);
+        Cycle(server, mig.FullNavigationCounter, "getFullIntAds", full, 4);
+        Cycle(server, mig.RectNavigationCounter, "getFullRecAds", rect, 3);
+        Cycle(server, mig.RectNavigationCounter, "getFullRecAds", rect, 4);
+
+        Game.Call(mig.Full_LevelSuccessCounter);
+        Cycle(server, mig.Full_LevelSuccessCounter, "getFullIntAds", full, 2);
+        Game.Call(mig.Rect_LevelFailedCounter);
+        Cycle(server, mig.Rect_LevelFailedCounter, "getFullRecAds", rect, 2);
+        Cycle(server, mig.Rect_LevelFailedCounter, "getFullRecAds", rect, 2);
+    }
+
+    [Fact]
+    public void NoAdIsFetchedOrShownWhileTheAdsAreOff()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        server.SetSettings("fulladsdisable", "0", "intdisable", "0");
+        game.Launch();
+        Engine.Run(2);
+        server.Clear();
+        for (int i = 0; i < 5; i++)
+        {
+            Game.Call(Game.EngineData.FullNavigationCounter);
+            Game.Call(Game.EngineData.RectNavigationCounter);
+            Game.Call(Game.EngineData.Full_LevelSuccessCounter);
+        }
+        Engine.Run(0.5);
+        Assert.DoesNotContain(server.Requests, r => r.Contains("getFull"));
+        Assert.DoesNotContain(Engine.Output, l => l.Contains("AdView("));
+    }
+
+    [Fact]
+    public void ARectWaitDayFetchesTheAdForTheWaitDialog()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.Prefs(() => PlayerPrefs.SetInt("temp_WaitTimer_Daycount", 1));
+        game.Launch();
+        Engine.Run(2);
+        Game.Call(Game.EngineData.wait_timer_counter);
+        Game.Call(Game.EngineData.wait_timer_counter);
+        Engine.Run(0.2);
+        Assert.Contains(server.Requests, r => r.EndsWith("/getFullRecAds"));
+        Assert.Contains(Engine.Output, l => l.StartsWith("[android] WebViewPlugin.setSDKRectWaitTimer(77, <html><body>Sample rect ad</body></html>, 77,"));
+    }
+
+    [Fact]
+    public void ToastShowsOnTheDevice()
+    {
+        using var game = new Game();
+        CreditSystem.printToast("hello");
+        Assert.Contains("[toast] hello", Engine.Output);
+    }
+}
