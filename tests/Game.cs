@@ -22,16 +22,26 @@ public sealed class Game : IDisposable
     public void Restart()
     {
         RestoreStatics();
+        GameScene.Updates.Clear();
+        GameScene.Gui = null;
         Engine.Reset(Data, Path.Combine(Player.Setup.Repo(), "Resources"));
     }
 
     /// <summary>The game as the start launches it, on this data folder, with the given device settings (key=value lines).</summary>
     public void Launch(params string[] device)
     {
-        RestoreStatics();
+        Restart();
         string file = null;
         if (device.Length > 0) File.WriteAllLines(file = Path.Combine(Data, "device.txt"), device);
         Player.Setup.Launch(Data, 480, 800, file);
+    }
+
+    /// <summary>A later launch, straight into MainScene, with the sample answers.</summary>
+    public void LaunchInMainScene(params string[] device)
+    {
+        Prefs(() => PlayerPrefs.SetInt("loadlevel5", 1));
+        Launch(device);
+        Engine.Run(2);
     }
 
     /// <summary>Stores prefs before the next launch, as an earlier run would have.</summary>
@@ -44,14 +54,24 @@ public sealed class Game : IDisposable
     /// <summary>Makes a game call the way a game scene does, from its Update in the next frame.</summary>
     public static void Call(Action call)
     {
-        if (!UnityEngine.Object.FindObjectOfType<GameScene>())
-        {
-            var scene = new GameObject("GameScene");
-            UnityEngine.Object.DontDestroyOnLoad(scene);
-            scene.AddComponent<GameScene>();
-        }
+        Scene();
         GameScene.Updates.Enqueue(call);
         Engine.Frame();
+    }
+
+    /// <summary>Makes a game call from the game scene's OnGUI every frame from now on.</summary>
+    public static void OnGui(Action call)
+    {
+        Scene();
+        GameScene.Gui = call;
+    }
+
+    static void Scene()
+    {
+        if (UnityEngine.Object.FindObjectOfType<GameScene>()) return;
+        var scene = new GameObject("GameScene");
+        UnityEngine.Object.DontDestroyOnLoad(scene);
+        scene.AddComponent<GameScene>();
     }
 
     public static JalvonixEngineData EngineData { get { return UnityEngine.Object.FindObjectOfType<JalvonixEngineData>(); } }
