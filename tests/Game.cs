@@ -37,9 +37,9 @@ public sealed class Game : IDisposable
     }
 
     /// <summary>A later launch, straight into MainScene, with the sample answers.</summary>
-    public void LaunchInMainScene(params string[] device)
+    public void LaunchInMainScene(Action prefs = null, params string[] device)
     {
-        Prefs(() => PlayerPrefs.SetInt("loadlevel5", 1));
+        Prefs(() => { PlayerPrefs.SetInt("loadlevel5", 1); prefs?.Invoke(); });
         Launch(device);
         Engine.Run(2);
     }

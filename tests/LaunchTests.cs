@@ -85,4 +85,17 @@ public class LaunchTests
         Assert.EndsWith("/getAds", soap[1]);
         Assert.Contains(Engine.Output, l => l.StartsWith("[android] WebViewPlugin.setBannerHeaderView(77, <html>header banner</html>, 77@H,"));
     }
+
+    [Fact]
+    public void AnUnknownImeiIsGeneratedAndAMobileNetworkIsAskedItsName()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.Launch("networkType=MOBILE", "networkName=Vodafone");
+        Engine.Run(1);
+        Assert.Matches("^0123456789[0-9]{5}$", JalvonixEngineData.IMEI);
+        Assert.Contains(server.Requests, r => r.Contains("&imei=" + JalvonixEngineData.IMEI + "&"));
+        Assert.Equal("Vodafone", PlayerPrefs.GetString("networkName"));
+        Assert.Contains(server.Requests, r => r.Contains("ntype=MOBILE"));
+    }
 }

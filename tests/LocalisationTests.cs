@@ -28,4 +28,18 @@ public class LocalisationTests
         Assert.Equal(trial, JalvonixEngineData.trialperiodcontent);
         Assert.Equal("Continue \n All feature with Ads", JalvonixEngineData.trialcontinuebutton);
     }
+
+    [Theory]
+    [InlineData(null, "Beginner", 0)]
+    [InlineData(2, "Iniciante", 2)]
+    [InlineData(20, null, 20)]
+    [InlineData(256, "Beginner", 256)]
+    public void MainSceneFillsTheSavedLanguagesTexts(int? saved, string beginner, int stored)
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene(() => { if (saved != null) PlayerPrefs.SetInt("localisationvalue", saved.Value); });
+        Assert.Equal(beginner, UnityEngine.Object.FindObjectOfType<LocalisationScript1>().beginnermode);
+        Assert.Equal(stored, PlayerPrefs.GetInt("localisationvalue"));
+    }
 }

@@ -304,12 +304,12 @@ public partial class JalvonixEngineData : MonoBehaviour
 	}
     
 	/// <summary>
-	/// Stamps the pause time on both pause and resume, so a resume overwrites the pause stamp with
-	/// the resume time.
+	/// Stamps the pause time when the app goes to the background; the resume leaves it for the
+	/// focus handler to measure against.
 	/// </summary>
 	void OnApplicationPause(bool pause) 
 	{
-		ResetCounters_calculationPause();
+		if (pause) ResetCounters_calculationPause();
 	}
 
 	
@@ -627,7 +627,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 			temp_RectAds_LevelFailed = 0;
 			temp_RectAds_LevelSuccess = 0;
 			temp_RectAds_LevelFailedStart = 0;
-			temp_RectAds_LevelFailedStart = 0;
+			temp_RectAds_LevelSuccessStart = 0;
 			temp_RectAds_LevelMAx = 0;
 			Debug.Log("RESET COUNTERS");
 		}

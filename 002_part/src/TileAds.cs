@@ -886,9 +886,9 @@ public class TileAds : MonoBehaviour {
 	/// Stores the time in milliseconds when the app goes to the background, for the focus handler
 	/// to measure against.
 	/// </summary>
-	private void OnApplicationPause()
+	private void OnApplicationPause(bool pause)
 	{
-		ResetCounters_calculationPause();
+		if (pause) ResetCounters_calculationPause();
 	}
 	
 	/// <summary>
@@ -941,8 +941,8 @@ public class TileAds : MonoBehaviour {
 		Focus_min = ss/60000;
 		Focus_sec = Focus_min*60;
 		
-		// Read by Timer and compared with iRefVal.
-		PlayerPrefs.SetInt("setbackgroundtime", Convert.ToInt32(Focus_sec));
+		// Read by Timer and compared with iRefVal; a gap too long for an int is kept as the largest.
+		PlayerPrefs.SetInt("setbackgroundtime", Convert.ToInt32(Math.Min(Focus_sec, int.MaxValue)));
 	}
 
     public void ShowTileAdsOnGUI_test(int xTile, int yTile, int wTile, int hTile)

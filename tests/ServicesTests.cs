@@ -1,0 +1,65 @@
+using UnityEngine;
+
+/// <summary>Analytics, gift box and share, in-app purchases: the game's calls and what the launch does.</summary>
+public class ServicesTests
+{
+    [Theory]
+    [InlineData("2", 2)]
+    [InlineData("1", 0)]
+    public void MenuEventsAreSentTwiceOnlyWhileAnalyticsIsTwo(string status, int hits)
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        server.SetSettings("analytics", status);
+        game.LaunchInMainScene();
+        Game.Call(() => googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Sound", "On", 3));
+        Assert.Equal(hits, Engine.Output.Count(l => l == "[analytics] Main Menu Info / Sound / On / 3"));
+    }
+
+    [Fact]
+    public void TheGiftBoxIsDownloadedAndCheckedEveryFiveSecondsUntilReady()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene();
+        Assert.Contains("[android] WebViewPlugin.startDownloadGiftBox(2566, A700, " + JalvonixEngineData.OSVersion + ", NA, unity)", Engine.Output);
+        Engine.Run(4);
+        UnityEngine.Android.Device.Set("giftBoxReady", "true");
+        Assert.False(JalvonixEngineData.chkGiftBox);
+        Engine.Run(5);
+        Assert.True(JalvonixEngineData.chkGiftBox);
+
+        UnityEngine.Android.Device.Set("giftBoxReady", "false");
+        Engine.Run(11);
+        Assert.True(JalvonixEngineData.chkGiftBox);
+    }
+
+    [Fact]
+    public void GiftBoxAndShareReachTheDeviceWithTheGamesValues()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene();
+        Game.Call(Game.EngineData.GiftBox);
+        Game.Call(Game.EngineData.share);
+        Assert.Contains("[android] WebViewPlugin.startGiftBox(2566, A700, 9, unity)", Engine.Output);
+        Assert.Contains("[android] WebViewPlugin.showShareOption(Take a look at this amazing game \"Doodler\" - Link -, example.app.doodler)", Engine.Output);
+    }
+
+    [Fact]
+    public void EveryPurchaseQueryAnswersUnpaidAndAStoredProductTurnsTheAdsOff()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        Assert.False(CreditSystem.isIdPurchased(CreditSystem.REMOVE_AD));
+        Assert.False(CreditSystem.isIdPurchased(""));
+        Assert.False(CreditSystem.getIsAllPurchased());
+
+        game.LaunchInMainScene();
+        Assert.Equal((1, 1, 1, 1), (JalvonixEngineData.showFullAds, JalvonixEngineData.showRectAds, ServerAds.showBannewAds, JalvonixEngineData.showWaitTimer));
+        PlayerPrefs.SetInt("productId0", 1);
+        Engine.Frame();
+        Assert.Equal((0, 0, 0, 0), (JalvonixEngineData.showFullAds, JalvonixEngineData.showRectAds, ServerAds.showBannewAds, JalvonixEngineData.showWaitTimer));
+        Assert.Equal("0", PlayerPrefs.GetString("RemoveAdsBG"));
+    }
+}
