@@ -107,8 +107,6 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component { return components.OfType<T>().FirstOrDefault(); }
-
         public static GameObject Find(string name)
         {
             var parts = name.Split('/');
