@@ -21,16 +21,21 @@ public sealed class Game : IDisposable
     /// <summary>A new launch on the same data folder: statics as a new process has them, an empty scene.</summary>
     public void Restart()
     {
+        NewProcess();
+        Engine.Reset(Data, Path.Combine(Player.Setup.Repo(), "Resources"));
+    }
+
+    static void NewProcess()
+    {
         RestoreStatics();
         GameScene.Updates.Clear();
         GameScene.Gui = null;
-        Engine.Reset(Data, Path.Combine(Player.Setup.Repo(), "Resources"));
     }
 
     /// <summary>The game as the start launches it, on this data folder, with the given device settings (key=value lines).</summary>
     public void Launch(params string[] device)
     {
-        Restart();
+        NewProcess();
         string file = null;
         if (device.Length > 0) File.WriteAllLines(file = Path.Combine(Data, "device.txt"), device);
         Player.Setup.Launch(Data, 480, 800, file);

@@ -63,12 +63,11 @@ namespace UnityEngine
         public void Apply() { }
 
         /// <summary>Takes the size from a PNG header; other bytes leave the texture as it is.</summary>
-        internal bool LoadPng(byte[] data)
+        internal void LoadPng(byte[] data)
         {
-            if (data == null || data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G') return false;
+            if (data == null || data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G') return;
             width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
             height = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
-            return true;
         }
     }
 
