@@ -18,7 +18,7 @@ public class FullAdsTests
     }
 
     [Fact]
-    public void CountersFetchOneStepEarlyShowOnTargetAndGoOnWithTheNextEntry()
+    public void CountersFetchOneStepEarlyShowOnTargetAndGoOnWithTheNextEntryLossesBeforeAWinIncluded()
     {
         using var game = new Game();
         using var server = TestServer.Sample();
@@ -35,6 +35,10 @@ public class FullAdsTests
         Cycle(server, mig.RectNavigationCounter, "getFullRecAds", rect, 3);
         Cycle(server, mig.RectNavigationCounter, "getFullRecAds", rect, 4);
 
+        Game.Call(mig.Full_LevelFailedCounter);
+        Cycle(server, mig.Full_LevelFailedCounter, "getFullIntAds", full, 2);
+        Cycle(server, mig.Full_LevelFailedCounter, "getFullIntAds", full, 2);
+        Assert.Equal(0, JalvonixEngineData.FullLevelsuccess_index);
         Game.Call(mig.Full_LevelSuccessCounter);
         Cycle(server, mig.Full_LevelSuccessCounter, "getFullIntAds", full, 2);
         Game.Call(mig.Rect_LevelFailedCounter);

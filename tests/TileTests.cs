@@ -50,6 +50,19 @@ public class TileTests
     }
 
     [Fact]
+    public void ASlotWhoseAppsAreAllInstalledShowsMoreApps()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene(null, "packages=com.example.one,com.example.four");
+        Engine.Run(1);
+        Show();
+        Assert.Contains(Engine.Gui, g => g.Text == "Engine/TileAds/moreapptileicon" && g.Rect.x == 10);
+        Engine.Tap(50, 50);
+        Assert.Contains("[url] " + JalvonixEngineData.Full_moreappurl, Engine.Output);
+    }
+
+    [Fact]
     public void TheSameBoxIdReusesTheCachedTiles()
     {
         using var game = new Game();

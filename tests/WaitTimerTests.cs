@@ -85,7 +85,7 @@ public class WaitTimerTests
     [Theory]
     [InlineData(0, "3", "2", "0", null, Small)]
     [InlineData(1, "3", "2", "0", "[android] WebViewPlugin.setRectWaitTimerStatus(False)", "Engine/WaitTimer/fullad_Waitprompt")]
-    [InlineData(2, "3", "2", "0", "[android] WebViewPlugin.setMultiWaitTimerStatus(False)", null)]
+    [InlineData(2, "3", "2", "0", "[android] WebViewPlugin.setMultiWaitTimerStatus(False)", "Engine/WaitTimer/fullad_Waitprompt")]
     [InlineData(0, "0", "0", "1", "[android] WebViewPlugin.setFullWaitTimerStatus(False)", "Engine/WaitTimer/Intad_Waitprompt")]
     public void TheDaysKindFollowsTheDayCount(int day, string multi, string rect, string full, string deviceCall, string dialog)
     {
@@ -99,6 +99,27 @@ public class WaitTimerTests
         if (deviceCall != null) Assert.Contains(deviceCall, Engine.Output);
         foreach (var kind in new[] { Small, "Engine/WaitTimer/fullad_Waitprompt", "Engine/WaitTimer/Intad_Waitprompt" })
             Assert.Equal(kind == dialog, Game.Drawn(kind));
+    }
+
+    [Fact]
+    public void AMultiTurnHandsTheNextBannerAnswerToTheLargeDialogWhoseContinueGoesOn()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.Prefs(() => PlayerPrefs.SetInt("temp_WaitTimer_Daycount", 2));
+        var mig = Launch(game, server, "waittimerdaycount", "5");
+        Game.Call(mig.wait_timer_counter);
+        Game.Call(mig.wait_timer_counter);
+        Engine.Frame();
+        Assert.Equal(280, Continue().Rect.y, 1);
+        Engine.Run(30);
+        Assert.Contains(Engine.Output, l => l.StartsWith("[android] WebViewPlugin.setSDKMultiWaitTimer(77, <html>"));
+        Engine.Tap(280, 300);
+        Assert.Equal(1, JalvonixEngineData.wait_index);
+        Engine.Output.Clear();
+        Game.Call(mig.wait_timer_counter);
+        Game.Call(mig.wait_timer_counter);
+        Assert.Contains("[android] WebViewPlugin.setRectWaitTimerStatus(False)", Engine.Output);
     }
 
     [Fact]

@@ -454,7 +454,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 						}
 						if (TakeFlag ("SHOWFULL_LEVEL")) {
 								ShowFullIntAds ();
-								if (temp_FullAds_LevelSuccess == FullAds_LevelSuccess) {
+								if (temp_FullAds_LevelSuccess != 0 && temp_FullAds_LevelSuccess == FullAds_LevelSuccess) {
 										temp_FullAds_LevelSuccess = 0;
 										FullLevelsuccess_index++;
 								} else {
@@ -473,7 +473,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 						}
 						if (TakeFlag ("SHOWRECT_LEVEL")) {
 								ShowFullRectAds ();
-								if (temp_RectAds_LevelSuccess == RectAds_LevelSuccess) {
+								if (temp_RectAds_LevelSuccess != 0 && temp_RectAds_LevelSuccess == RectAds_LevelSuccess) {
 										temp_RectAds_LevelSuccess = 0;
 										RectLevelsuccess_index++;
 								} else {

@@ -773,9 +773,11 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 				if (multiwaitvalue != 0 && (((temp_WaitTimer_Daycount + 1) % multiwaitvalue) == 0))
 				{
 					
-					// Only the multi branch leaves showWaitTimerValue unchanged. The GUI check
-					// below therefore draws it only if the flag was already set.
+					// largeWaitBool sends the next ads answer to the wait screen, as the flags
+					// below fetch the rect and int wait ads.
 					webViewObject.setMultiWaitTimerStatus(false);
+					largeWaitBool = true;
+					showWaitTimerValue = true;
 				}
 				else if (Rectwaitvalue != 0 && (((temp_WaitTimer_Daycount + 1) % Rectwaitvalue) == 0))
 				{

@@ -439,7 +439,7 @@ public class TileAds : MonoBehaviour {
 	
 	/// <summary>
 	/// Chooses the next entry for slot 0 whose app is not installed and loads its cached image.
-	/// imaxcount counts installed apps skipped and is shared by all four slots; once it equals
+	/// imaxcount counts installed apps skipped and is shared by all four slots; once it reaches
 	/// TotalListCount at a wrap, the slot shows the more-apps icon and link instead.
 	/// </summary>
 	public void IsShowTileAds()
@@ -478,7 +478,7 @@ public class TileAds : MonoBehaviour {
 					if(k >= TotalListCount)
 					{
 						k = 0;
-						if(imaxcount == TotalListCount)
+						if(imaxcount >= TotalListCount)
 						{
 							bShowMoreApps = true;
 							break;
@@ -567,7 +567,7 @@ public class TileAds : MonoBehaviour {
 						// Slot 1 wraps to 1, not 0, to stay on its own residue class.
 						k1 = 1;
 						
-						if(imaxcount == TotalListCount)
+						if(imaxcount >= TotalListCount)
 						{
 							bShowMoreApps = true;
 							break;
@@ -648,7 +648,7 @@ public class TileAds : MonoBehaviour {
 					{
 						// Slot 2 wraps to 2 for the same reason.
 						k2 = 2;
-						if(imaxcount == TotalListCount)
+						if(imaxcount >= TotalListCount)
 						{
 							bShowMoreApps = true;
 							break;
@@ -738,7 +738,7 @@ public class TileAds : MonoBehaviour {
 					{
 						ktest = 0;
 		
-						if(imaxcount == TotalListCount)
+						if(imaxcount >= TotalListCount)
 						{
 							bShowMoreApps = true;
 							break;
