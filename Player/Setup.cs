@@ -30,10 +30,10 @@ namespace Player
 
             var engine = new GameObject("JalvonixEngine");
             engine.AddComponent<JalvonixEngineData>();
+            engine.AddComponent<UpgradeVersion>();
             engine.AddComponent<ServerAds>();
             engine.AddComponent<TileAds>();
             engine.AddComponent<BroadCast>();
-            engine.AddComponent<UpgradeVersion>();
 
             var analytics = new GameObject("GoogleAnalytics");
             var tracker = analytics.AddComponent<GoogleAnalyticsV3>();

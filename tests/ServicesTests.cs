@@ -62,4 +62,21 @@ public class ServicesTests
         Assert.Equal((0, 0, 0, 0), (JalvonixEngineData.showFullAds, JalvonixEngineData.showRectAds, ServerAds.showBannewAds, JalvonixEngineData.showWaitTimer));
         Assert.Equal("0", PlayerPrefs.GetString("RemoveAdsBG"));
     }
+
+    [Fact]
+    public void ABoughtGameLaunchesWithNoBannerNoFullScreenAdAndNoWaitDialog()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene(() => PlayerPrefs.SetInt("productId0", 1));
+        Game.OnGui(Game.EngineData.show_wait_timer_gui);
+        for (int i = 0; i < 4; i++)
+        {
+            Game.Call(Game.EngineData.FullNavigationCounter);
+            Game.Call(Game.EngineData.wait_timer_counter);
+        }
+        Engine.Run(1);
+        Assert.DoesNotContain(Engine.Output, l => l.Contains("setBannerHeaderView") || l.Contains("AdView("));
+        Assert.False(Game.Drawn("Engine/WaitTimer/Prompt_WaitTimer"));
+    }
 }

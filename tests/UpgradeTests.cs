@@ -56,4 +56,20 @@ public class UpgradeTests
         Assert.Contains("[url] http://maps1.engine-service.example/store/update", Engine.Output);
         Assert.True(Engine.QuitRequested);
     }
+
+    [Fact]
+    public void TheBannerWaitsForContinue()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        server.SetSettings("versionupdate", "1.30");
+        game.Launch();
+        Engine.Run(8);
+        Assert.True(Game.Drawn("Engine/Prompts/prompt"));
+        Assert.DoesNotContain(Engine.Output, l => l.Contains("setBannerHeaderView"));
+        Engine.Tap(270, 540);
+        Engine.Run(8);
+        Assert.False(Game.Drawn("Engine/Prompts/prompt"));
+        Assert.Contains(Engine.Output, l => l.StartsWith("[android] WebViewPlugin.setBannerHeaderView(77, <html>"));
+    }
 }

@@ -10,46 +10,6 @@ using UnityEngine;
 public partial class JalvonixEngineData : MonoBehaviour
 {
 
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 	/// <summary>
 	/// Fills the static fields for the language at Localvalue, which runs from 0 to 15. Any other
 	/// value matches no case and there is no default branch, so nothing changes and every field

@@ -200,8 +200,9 @@ namespace UnityEngine
 
             public bool Ready()
             {
-                if (Request != null) { Request.Wait(); Request = null; return true; }
-                return GameTime + 1e-6 >= ResumeAt;
+                if (GameTime + 1e-6 < ResumeAt) return false;
+                if (Request != null) { Request.Wait(); Request = null; }
+                return true;
             }
         }
 
