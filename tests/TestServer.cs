@@ -1,6 +1,3 @@
-using System.Net;
-using System.Net.Sockets;
-
 /// <summary>The stand-in server on a free port, answering from a folder of the given files; http_proxy points at it.</summary>
 public sealed class TestServer : IDisposable
 {
@@ -43,11 +40,7 @@ public sealed class TestServer : IDisposable
     /// <summary>Points http_proxy at a port where nothing listens.</summary>
     public static void Unreachable()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+        Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + EngineServer.Server.FreePort());
     }
 
     public void Dispose()
