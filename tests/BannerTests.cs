@@ -33,6 +33,21 @@ public class BannerTests
     }
 
     [Fact]
+    public void NoHtmlBannerIsFetchedWhileASdkProviderHoldsTheFooter()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        server.Write("getAdsDetails1", Answers.Soap("getAdsDetails1", "1#5#0#5"));
+        server.SetSettings("sdkandnavigation", "[[[[\"77\",\"1\",\"h\"]]],[[[\"72\",\"1\",\"f\"]]],[\"3\",\"2\",\"2\",\"10\",\"1\",\"1\",[]],[\"3\",\"2\",\"2\",\"10\",\"1\",\"1\",[]],[\"2\"],[\"2\"]]");
+        game.LaunchInMainScene();
+        var ads = UnityEngine.Object.FindObjectOfType<ServerAds>();
+        Game.Call(() => ads.FooterAdsDisplayNew(0, 0, 480, 72, true));
+        server.Clear();
+        Engine.Run(12);
+        Assert.DoesNotContain(server.Requests, r => r.EndsWith("/getAds"));
+    }
+
+    [Fact]
     public void AClickedAdSeenOnResumeRefetchesAtOnce()
     {
         using var game = new Game();
@@ -41,13 +56,13 @@ public class BannerTests
         server.Clear();
         Engine.Pause();
         Engine.Resume();
-        Engine.Frame();
+        Engine.Run(0.1);
         Assert.DoesNotContain(server.Requests, r => r.EndsWith("/getAds"));
 
         JalvonixEngineData.webViewObject1.setAdsClicked(true);
         Engine.Pause();
         Engine.Resume();
-        Engine.Frame();
+        Engine.Run(0.1);
         Assert.Single(server.Requests, r => r.EndsWith("/getAds"));
         Assert.False(JalvonixEngineData.webViewObject1.getAdsClicked());
     }

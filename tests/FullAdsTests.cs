@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using UnityEngine;
 
 /// <summary>Full-screen, rect and wait-timer ads: the counters' game calls, JalvonixEngineData.Update -> FullAds_Update.</summary>
@@ -24,7 +25,7 @@ public class FullAdsTests
         using var server = TestServer.Sample();
         server.Write("getFullIntAds", Answers.Soap("getFullIntAds", "full-ad-html"));
         server.Write("getFullRecAds", Answers.Soap("getFullRecAds", "rect-ad-html"));
-        game.Launch();
+        game.Launch("networkType=MOBILE", "networkName=AT&T");
         Engine.Run(2);
         var mig = Game.EngineData;
         const string full = "[android] WebViewPlugin.setSDKFullAdView(full-ad-html, A700, 2566,";
@@ -44,6 +45,12 @@ public class FullAdsTests
         Game.Call(mig.Rect_LevelFailedCounter);
         Cycle(server, mig.Rect_LevelFailedCounter, "getFullRecAds", rect, 2);
         Cycle(server, mig.Rect_LevelFailedCounter, "getFullRecAds", rect, 2);
+
+        // The carrier name reaches each SOAP request (banner, full, rect) as well-formed XML.
+        var sent = Engine.Output.Where(l => l.StartsWith("xmlPostData1 is") || l.StartsWith("getFull")).ToList();
+        Assert.Equal(3, sent.Select(l => l.Substring(0, 11)).Distinct().Count());
+        foreach (var body in sent)
+            Assert.Equal("AT&T", XDocument.Parse(body.Substring(body.IndexOf('<'))).Descendants().Single(e => e.Name.LocalName == "Network_Name").Value);
     }
 
     [Fact]

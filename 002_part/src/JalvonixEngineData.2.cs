@@ -619,6 +619,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 		catch (Exception ex)
 		{
 			Debug.Log("w_FullAdsdetail error is:" + w_FullAdsdetail.error);
+			w_FullAdsdetail.Dispose();
 			throw ex;
 		}
 		w_FullAdsdetail.Dispose();

@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
+using System.Security;
 
 public partial class JalvonixEngineData  : MonoBehaviour{
 
@@ -69,13 +70,13 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 				
 				"<soap:Body>" +
 					
-				"<getFullRecAds xmlns=\"http://tempuri.org/\"><Duc>" + duc + "</Duc><PId>" + PId + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + adsId + "</AdsId><sessionId>" + sessionId + "</sessionId><IMEI>"+IMEI+"</IMEI><User_Agent>" + user_Agent + "</User_Agent><version>" + Appversion + "</version><AndroidId>" + android_id + "</AndroidId><ClickAdsIds>" + clickAdsid + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + IpAdd + "</Ip_address><Network_Type>" + NetworkType + "</Network_Type><user_day_info>" + UseDayInfo + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + NetworkName + "</Network_Name><engver>" + engver + "</engver><advId>" + advId + "</advId></getFullRecAds>" +
+				"<getFullRecAds xmlns=\"http://tempuri.org/\"><Duc>" + SecurityElement.Escape(duc) + "</Duc><PId>" + SecurityElement.Escape(PId) + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + SecurityElement.Escape(adsId) + "</AdsId><sessionId>" + SecurityElement.Escape(sessionId) + "</sessionId><IMEI>"+SecurityElement.Escape(IMEI)+"</IMEI><User_Agent>" + SecurityElement.Escape(user_Agent) + "</User_Agent><version>" + SecurityElement.Escape(Appversion) + "</version><AndroidId>" + SecurityElement.Escape(android_id) + "</AndroidId><ClickAdsIds>" + SecurityElement.Escape(clickAdsid) + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + SecurityElement.Escape(IpAdd) + "</Ip_address><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><user_day_info>" + SecurityElement.Escape(UseDayInfo) + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name><engver>" + SecurityElement.Escape(engver) + "</engver><advId>" + SecurityElement.Escape(advId) + "</advId></getFullRecAds>" +
 				"</soap:Body>" +
 				
 			"</soap:Envelope>";
 
 		postHeader.Add("Content-Type", "text/xml");
-		postHeader.Add("Content-Length", xmlPostData.Length);
+		postHeader.Add("Content-Length", encoding.GetByteCount(xmlPostData));
 		postHeader.Add("SOAPAction", "http://tempuri.org/IAndroid/getFullRecAds");
 
 		wwww_Rectads = new WWW(url, encoding.GetBytes(xmlPostData), postHeader);
@@ -102,18 +103,17 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 				
 				"<soap:Body>" +
 					
-				"<getFullRecAds xmlns=\"http://tempuri.org/\"><Duc>" + duc + "</Duc><PId>" + PId + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + adsId + "</AdsId><sessionId>" + sessionId + "</sessionId><IMEI>"+IMEI+"</IMEI><User_Agent>" + user_Agent + "</User_Agent><version>" + Appversion + "</version><AndroidId>" + android_id + "</AndroidId><ClickAdsIds>" + clickAdsid + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + IpAdd + "</Ip_address><Network_Type>" + NetworkType + "</Network_Type><user_day_info>" + UseDayInfo + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + NetworkName + "</Network_Name><engver>" + engver + "</engver><advId>" + advId + "</advId></getFullRecAds>" +
+				"<getFullRecAds xmlns=\"http://tempuri.org/\"><Duc>" + SecurityElement.Escape(duc) + "</Duc><PId>" + SecurityElement.Escape(PId) + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + SecurityElement.Escape(adsId) + "</AdsId><sessionId>" + SecurityElement.Escape(sessionId) + "</sessionId><IMEI>"+SecurityElement.Escape(IMEI)+"</IMEI><User_Agent>" + SecurityElement.Escape(user_Agent) + "</User_Agent><version>" + SecurityElement.Escape(Appversion) + "</version><AndroidId>" + SecurityElement.Escape(android_id) + "</AndroidId><ClickAdsIds>" + SecurityElement.Escape(clickAdsid) + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + SecurityElement.Escape(IpAdd) + "</Ip_address><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><user_day_info>" + SecurityElement.Escape(UseDayInfo) + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name><engver>" + SecurityElement.Escape(engver) + "</engver><advId>" + SecurityElement.Escape(advId) + "</advId></getFullRecAds>" +
 				"</soap:Body>" +
 				
 			"</soap:Envelope>";
 
 		postHeader.Add("Content-Type", "text/xml");
-		postHeader.Add("Content-Length", xmlPostData.Length);
+		postHeader.Add("Content-Length", encoding.GetByteCount(xmlPostData));
 		postHeader.Add("SOAPAction", "http://tempuri.org/IAndroid/getFullRecAds");
 
-		wwww_Rectads = new WWW(url, encoding.GetBytes(xmlPostData), postHeader);
-		// Shares wwww_Rectads with getFullRectAdsRequest. Whichever request starts last replaces
-		// the field, and both waiters then read the latest one.
+		wwww_Rectads1 = new WWW(url, encoding.GetBytes(xmlPostData), postHeader);
+		// Its own field, so a rect ad request started close to this one keeps its answer.
 		StopCoroutine("WaitFor_FullRectAds1");
 		StartCoroutine("WaitFor_FullRectAds1");
 
@@ -165,19 +165,20 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 	public IEnumerator WaitFor_FullRectAds1()
 	{
 		
-		// There is no "NA" default before the loop, so strRectwaitAds keeps the previous value
-		// when no result element is present.
-		yield return wwww_Rectads;
+		yield return wwww_Rectads1;
 		
 		try
 		{
 			//Handling XML in C#
-			if ((wwww_Rectads.error == null) && (wwww_Rectads.isDone))
+			if ((wwww_Rectads1.error == null) && (wwww_Rectads1.isDone))
 			{
 				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.LoadXml(wwww_Rectads.text);
+				xmlDoc.LoadXml(wwww_Rectads1.text);
 				XmlNodeList Adslist = xmlDoc.GetElementsByTagName("getFullRecAdsResult");
 				
+				// Reset before parsing, so a missing result element is split as "NA" rather
+				// than as the previous ad.
+				strRectwaitAds = "NA";
 				foreach (XmlNode RectAdsinfo in Adslist)
 				{
 					
@@ -212,7 +213,7 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 			else
 			{
 				
-				Debug.Log("error in WaitFor_RectAds"+wwww_Rectads.error);
+				Debug.Log("error in WaitFor_RectAds"+wwww_Rectads1.error);
 				
 			}
 		}
@@ -238,13 +239,13 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 				
 				"<soap:Body>" +
 					
-				"<getFullIntAds xmlns=\"http://tempuri.org/\"><Duc>" + duc + "</Duc><PId>" + PId + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + adsId + "</AdsId><sessionId>" + sessionId + "</sessionId><IMEI>"+IMEI+"</IMEI><User_Agent>" + user_Agent + "</User_Agent><version>" + Appversion + "</version><AndroidId>" + android_id + "</AndroidId><ClickAdsIds>" + clickAdsid + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + IpAdd + "</Ip_address><Network_Type>" + NetworkType + "</Network_Type><user_day_info>" + UseDayInfo + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + NetworkName + "</Network_Name><engver>" + engver + "</engver><advId>" + advId + "</advId></getFullIntAds>" +
+				"<getFullIntAds xmlns=\"http://tempuri.org/\"><Duc>" + SecurityElement.Escape(duc) + "</Duc><PId>" + SecurityElement.Escape(PId) + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + SecurityElement.Escape(adsId) + "</AdsId><sessionId>" + SecurityElement.Escape(sessionId) + "</sessionId><IMEI>"+SecurityElement.Escape(IMEI)+"</IMEI><User_Agent>" + SecurityElement.Escape(user_Agent) + "</User_Agent><version>" + SecurityElement.Escape(Appversion) + "</version><AndroidId>" + SecurityElement.Escape(android_id) + "</AndroidId><ClickAdsIds>" + SecurityElement.Escape(clickAdsid) + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + SecurityElement.Escape(IpAdd) + "</Ip_address><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><user_day_info>" + SecurityElement.Escape(UseDayInfo) + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name><engver>" + SecurityElement.Escape(engver) + "</engver><advId>" + SecurityElement.Escape(advId) + "</advId></getFullIntAds>" +
 				"</soap:Body>" +
 				
 			"</soap:Envelope>";
 
 		postHeader1.Add("Content-Type", "text/xml");
-		postHeader1.Add("Content-Length", xmlPostData1.Length);
+		postHeader1.Add("Content-Length", encoding.GetByteCount(xmlPostData1));
 		postHeader1.Add("SOAPAction", "http://tempuri.org/IAndroid/getFullIntAds");
 		
 		// Interstitial requests use their own WWW, header table and body fields. A rect request in
@@ -272,16 +273,16 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 				
 				"<soap:Body>" +
 					
-				"<getFullIntAds xmlns=\"http://tempuri.org/\"><Duc>" + duc + "</Duc><PId>" + PId + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + adsId + "</AdsId><sessionId>" + sessionId + "</sessionId><IMEI>"+IMEI+"</IMEI><User_Agent>" + user_Agent + "</User_Agent><version>" + Appversion + "</version><AndroidId>" + android_id + "</AndroidId><ClickAdsIds>" + clickAdsid + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + IpAdd + "</Ip_address><Network_Type>" + NetworkType + "</Network_Type><user_day_info>" + UseDayInfo + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + NetworkName + "</Network_Name><engver>" + engver + "</engver><advId>" + advId + "</advId></getFullIntAds>" +
+				"<getFullIntAds xmlns=\"http://tempuri.org/\"><Duc>" + SecurityElement.Escape(duc) + "</Duc><PId>" + SecurityElement.Escape(PId) + "</PId><W>"+w+"</W><H>"+h+"</H><AdsId>" + SecurityElement.Escape(adsId) + "</AdsId><sessionId>" + SecurityElement.Escape(sessionId) + "</sessionId><IMEI>"+SecurityElement.Escape(IMEI)+"</IMEI><User_Agent>" + SecurityElement.Escape(user_Agent) + "</User_Agent><version>" + SecurityElement.Escape(Appversion) + "</version><AndroidId>" + SecurityElement.Escape(android_id) + "</AndroidId><ClickAdsIds>" + SecurityElement.Escape(clickAdsid) + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + SecurityElement.Escape(IpAdd) + "</Ip_address><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><user_day_info>" + SecurityElement.Escape(UseDayInfo) + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name><engver>" + SecurityElement.Escape(engver) + "</engver><advId>" + SecurityElement.Escape(advId) + "</advId></getFullIntAds>" +
 				"</soap:Body>" +
 				
 				"</soap:Envelope>";
 		
 		postHeader1.Add("Content-Type", "text/xml");
-		postHeader1.Add("Content-Length", xmlPostData1.Length);
+		postHeader1.Add("Content-Length", encoding.GetByteCount(xmlPostData1));
 		postHeader1.Add("SOAPAction", "http://tempuri.org/IAndroid/getFullIntAds");
 		
-		wwww_Intads = new WWW(url, encoding.GetBytes(xmlPostData1), postHeader1);
+		wwww_Intads1 = new WWW(url, encoding.GetBytes(xmlPostData1), postHeader1);
 		
 		Debug.Log("getFullIntAdsRequest is============" + xmlPostData1);
 		StopCoroutine("WaitFor_FullIntAds1");
@@ -339,15 +340,15 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 	public IEnumerator WaitFor_FullIntAds1()
 	{
 		
-		yield return wwww_Intads;
+		yield return wwww_Intads1;
 		
 		try
 		{
 			//Handling XML in C#
-			if ((wwww_Intads.error == null) && (wwww_Intads.isDone))
+			if ((wwww_Intads1.error == null) && (wwww_Intads1.isDone))
 			{
 				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.LoadXml(wwww_Intads.text);
+				xmlDoc.LoadXml(wwww_Intads1.text);
 				XmlNodeList Adslist = xmlDoc.GetElementsByTagName("getFullIntAdsResult");
 				
 				// This is reset before parsing, so a missing result element is split as "NA"
@@ -383,7 +384,7 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 			else
 			{
 				strIntwaitAds = "NA";
-				Debug.Log("error in wwww_Intads"+wwww_Intads.error);
+				Debug.Log("error in wwww_Intads"+wwww_Intads1.error);
 			}
 		}
 		

@@ -336,6 +336,7 @@ public partial class JalvonixEngineData : MonoBehaviour {
     string xmlPostData;
     // Rect Ads Load Method
     WWW wwww_Rectads;
+    WWW wwww_Rectads1;
     string RectproviderId;
     
     
@@ -352,6 +353,7 @@ public partial class JalvonixEngineData : MonoBehaviour {
     Hashtable postHeader1;
     string xmlPostData1;
     WWW wwww_Intads;
+    WWW wwww_Intads1;
 
     static string IntAdsHtml = string.Empty;
     static string strIntAds = "NA";

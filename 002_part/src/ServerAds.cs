@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
@@ -250,7 +251,7 @@ public class ServerAds : MonoBehaviour
 	{
 		if (FetchDuration != 0 && Seccounter % FetchDuration == 0 && showBannewAds == 1)
 		{
-			if (providerIdsFooter != "72" || providerIdsFooter != "73" || providerIdsFooter != "75")
+			if (providerIdsFooter != "72" && providerIdsFooter != "73" && providerIdsFooter != "75")
 			{
 				getAds();
 			}
@@ -820,12 +821,15 @@ public class ServerAds : MonoBehaviour
 		{
 			Exception e = ex;
 			Debug.Log("exception...in WaitFor_getAdsDetails1" + e.Message);
+			w_gd.Dispose();
+			StopCoroutine("waitforAdsDetails");
+			StartCoroutine("waitforAdsDetails");
 			throw e;
 		}
 		w_gd.Dispose();
 		StopCoroutine("waitforAdsDetails");
-		// The details are fetched again after 1200 s, which is 20 minutes. This is reached only
-		// when the handler did not throw.
+		// The details are fetched again after 1200 s, which is 20 minutes, whether or not the
+		// handler threw.
 		StartCoroutine("waitforAdsDetails");
 	}
 
@@ -904,19 +908,18 @@ public class ServerAds : MonoBehaviour
 			Exception ex2 = ex;
 			Debug.Log("Exception in WaitFor_getAds1......." + ex2.Message);
 		}
+		www_gh1.Dispose();
 	}
 
 	public void getAdsDetails1(string Pid, string DUC, string IMEI, string EngindVersion, int w, int h, string NetworkType, string NetworkName)
 	{
 		UTF8Encoding encoding = new UTF8Encoding();
 		postHeader = new Hashtable();
-		// Values are concatenated into the XML without escaping. Any '<' or '&' in them breaks the
-		// envelope.
-		xmlPostData = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><getAdsDetails1 xmlns=\"http://tempuri.org/\"><Pid>" + Pid + "</Pid><DUC>" + DUC + "</DUC><IMEI>" + IMEI + "</IMEI><version>" + EngindVersion + "</version><W>" + w + "</W><H>" + h + "</H><Network_Type>" + NetworkType + "</Network_Type><Network_Name>" + NetworkName + "</Network_Name></getAdsDetails1></soap:Body></soap:Envelope>";
+		// Each text value is XML-escaped, so a '<' or '&' in it cannot break the envelope.
+		xmlPostData = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><getAdsDetails1 xmlns=\"http://tempuri.org/\"><Pid>" + SecurityElement.Escape(Pid) + "</Pid><DUC>" + SecurityElement.Escape(DUC) + "</DUC><IMEI>" + SecurityElement.Escape(IMEI) + "</IMEI><version>" + SecurityElement.Escape(EngindVersion) + "</version><W>" + w + "</W><H>" + h + "</H><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name></getAdsDetails1></soap:Body></soap:Envelope>";
 		postHeader.Add("Content-Type", "text/xml");
-		// Content-Length is the character count. It matches the UTF-8 byte count only when the
-		// body is ASCII.
-		postHeader.Add("Content-Length", xmlPostData.Length);
+		// Content-Length is the UTF-8 byte count of the body that is sent.
+		postHeader.Add("Content-Length", encoding.GetByteCount(xmlPostData));
 		postHeader.Add("SOAPAction", "http://tempuri.org/IAndroid/getAdsDetails1");
 		w_gd = new WWW(JalvonixEngineData.url, encoding.GetBytes(xmlPostData), postHeader);
 		StartCoroutine("WaitFor_getAdsDetails1");
@@ -926,9 +929,9 @@ public class ServerAds : MonoBehaviour
 	{
 		UTF8Encoding encoding = new UTF8Encoding();
 		postHeader1 = new Hashtable();
-		xmlPostData1 = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><getAds xmlns=\"http://tempuri.org/\"><Duc>" + duc + "</Duc><PId>" + PId + "</PId><W>" + w + "</W><H>" + h + "</H><AdsId>" + adsId + "</AdsId><sessionId>" + sessionId + "</sessionId><IMEI>" + IMEI + "</IMEI><User_Agent>" + user_Agent + "</User_Agent><b>" + bg_count + "</b><version>" + Appversion + "</version><AndroidId>" + android_id + "</AndroidId><ClickAdsIds>" + clickAdsid + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + IpAdd + "</Ip_address><totalads>" + totalads + "</totalads><user_day_info>" + UseDayInfo + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Type>" + NetworkType + "</Network_Type><Network_Name>" + NetworkName + "</Network_Name><engver>" + engver + "</engver><advId>" + advId + "</advId></getAds></soap:Body></soap:Envelope>";
+		xmlPostData1 = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><getAds xmlns=\"http://tempuri.org/\"><Duc>" + SecurityElement.Escape(duc) + "</Duc><PId>" + SecurityElement.Escape(PId) + "</PId><W>" + SecurityElement.Escape(w) + "</W><H>" + SecurityElement.Escape(h) + "</H><AdsId>" + SecurityElement.Escape(adsId) + "</AdsId><sessionId>" + SecurityElement.Escape(sessionId) + "</sessionId><IMEI>" + SecurityElement.Escape(IMEI) + "</IMEI><User_Agent>" + SecurityElement.Escape(user_Agent) + "</User_Agent><b>" + SecurityElement.Escape(bg_count) + "</b><version>" + SecurityElement.Escape(Appversion) + "</version><AndroidId>" + SecurityElement.Escape(android_id) + "</AndroidId><ClickAdsIds>" + SecurityElement.Escape(clickAdsid) + "</ClickAdsIds><p_height>" + s_height + "</p_height><p_width>" + s_width + "</p_width><Ip_address>" + SecurityElement.Escape(IpAdd) + "</Ip_address><totalads>" + totalads + "</totalads><user_day_info>" + SecurityElement.Escape(UseDayInfo) + "</user_day_info><html_w>" + html_w + "</html_w><html_h>" + html_h + "</html_h><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name><engver>" + SecurityElement.Escape(engver) + "</engver><advId>" + SecurityElement.Escape(advId) + "</advId></getAds></soap:Body></soap:Envelope>";
 		postHeader1.Add("Content-Type", "text/xml");
-		postHeader1.Add("Content-Length", xmlPostData1.Length);
+		postHeader1.Add("Content-Length", encoding.GetByteCount(xmlPostData1));
 		postHeader1.Add("SOAPAction", "http://tempuri.org/IAndroid/getAds");
 		www_gh1 = new WWW(JalvonixEngineData.url, encoding.GetBytes(xmlPostData1), postHeader1);
 		Debug.Log("xmlPostData1 is" + xmlPostData1);
