@@ -78,6 +78,25 @@ public class BroadcastTests
         Assert.True(Game.Drawn("Engine/Broadcast/Portrait/bg"));
     }
 
+    [Fact]
+    public void ABroadcastMadeAgainShowsItsOwnImageAndLink()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene();
+        server.Write("broadcast.php", Description("1", Image + "?n=2#http://maps1.engine-service.example/promo2"));
+        UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<BroadCast>());
+        new GameObject("BroadCast").AddComponent<BroadCast>();
+        Engine.Run(1);
+        Assert.Contains(server.Requests, r => r.EndsWith("/broadcast.png?n=2"));
+        var mig = Game.EngineData;
+        Game.OnGui(mig.display_broadcast);
+        Game.Call(mig.broadcast_counter);
+        Game.Call(mig.broadcast_counter);
+        Engine.Tap(240, 500);
+        Assert.Contains("[url] http://maps1.engine-service.example/promo2", Engine.Output);
+    }
+
     [Theory]
     [InlineData(true)]
     [InlineData(false)]

@@ -15,7 +15,7 @@ public class LanguagePickerTests
         Engine.Tap(300, 160);
         Engine.Run(0.1);
         Assert.Equal(2, PlayerPrefs.GetInt("localisationvalue"));
-        Assert.Equal(2, Engine.Output.Count(l => l == "[analytics] Main Menu Info / Select Language / Portuguese / 1"));
+        Assert.Single(Engine.Output, l => l == "[analytics] Main Menu Info / Select Language / Portuguese / 1");
         Assert.Equal("MainScene", Application.loadedLevelName);
         Assert.Equal("Iniciante", UnityEngine.Object.FindObjectOfType<LocalisationScript1>().beginnermode);
 

@@ -4,9 +4,9 @@ using UnityEngine;
 public class ServicesTests
 {
     [Theory]
-    [InlineData("2", 2)]
+    [InlineData("2", 1)]
     [InlineData("1", 0)]
-    public void MenuEventsAreSentTwiceOnlyWhileAnalyticsIsTwo(string status, int hits)
+    public void MenuEventsAreSentOnceOnlyWhileAnalyticsIsTwo(string status, int hits)
     {
         using var game = new Game();
         using var server = TestServer.Sample();
@@ -14,6 +14,13 @@ public class ServicesTests
         game.LaunchInMainScene();
         Game.Call(() => googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Sound", "On", 3));
         Assert.Equal(hits, Engine.Output.Count(l => l == "[analytics] Main Menu Info / Sound / On / 3"));
+    }
+
+    [Fact]
+    public void TheWebViewConvertsNoImageBeforeInit()
+    {
+        using var game = new Game();
+        Assert.Null(new GameObject("WebViewObject").AddComponent<WebViewObject>().LoadImg(new byte[] { 1 }));
     }
 
     [Fact]

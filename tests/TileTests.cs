@@ -33,7 +33,7 @@ public class TileTests
         Assert.Contains(Store + "one", Engine.Output);
         Engine.Tap(250, 50);
         Assert.Equal(2, Engine.Output.Count(l => l == Store + "one"));
-        Assert.Equal(2, Engine.Output.Count(l => l == "[analytics] Main Menu Info / Tile Ads / TRUE / 1"));
+        Assert.Single(Engine.Output, l => l == "[analytics] Main Menu Info / Tile Ads / TRUE / 1");
     }
 
     [Fact]
@@ -60,6 +60,21 @@ public class TileTests
         Assert.Contains(Engine.Gui, g => g.Text == "Engine/TileAds/moreapptileicon" && g.Rect.x == 10);
         Engine.Tap(50, 50);
         Assert.Contains("[url] " + JalvonixEngineData.Full_moreappurl, Engine.Output);
+    }
+
+    [Fact]
+    public void TileAdsMadeAgainInTheSameProcessLoadTheListOnce()
+    {
+        using var game = new Game();
+        using var server = TestServer.Sample();
+        game.LaunchInMainScene();
+        UnityEngine.Object.DestroyImmediate(UnityEngine.Object.FindObjectOfType<TileAds>());
+        var tiles = new GameObject("TileAds").AddComponent<TileAds>();
+        Engine.Run(1);
+        for (int i = 0; i < 3; i++) Game.Call(tiles.IsShowTileAds);
+        Show();
+        Engine.Tap(50, 50);
+        Assert.Contains(Store + "one", Engine.Output);
     }
 
     [Fact]

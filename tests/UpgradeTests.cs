@@ -35,8 +35,9 @@ public class UpgradeTests
 
     [Theory]
     [InlineData("1.27")]
+    [InlineData("1.20")]
     [InlineData("NA")]
-    public void TheSameVersionOrNoneNeverShowsIt(string serverVersion)
+    public void TheSameAnOlderOrNoVersionNeverShowsIt(string serverVersion)
     {
         using var game = new Game();
         Assert.False(Check("1", serverVersion));

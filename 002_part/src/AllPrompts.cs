@@ -533,9 +533,8 @@ public class AllPrompts
 		// Screen.height, so it stays square when width and height scale differently.
 		if(GUI.Button(new Rect(Screen.width*420f/480f, Screen.height*138f/800f, Screen.height*close.height/800f, Screen.height*close.height/800f),string.Empty,guiskin.customStyles[2]))
 		{
-			// Closing the buy prompt sets the more-apps flag rather than a buy flag;
 			// ShowPromptOnce 4 is the value every close path in this class writes.
-			PlayerPrefs.SetInt("MorePromptshowOnce",1);
+			PlayerPrefs.SetInt("BuyPromptshowOnce",1);
 			PlayerPrefs.SetInt("ShowPromptOnce",4);
 		}
 		GUI.Label(new Rect(Screen.width*55f/480f, Screen.height*100f/800f, Screen.width*380/480f, Screen.height*300f/800f),JalvonixEngineData.Full_buyapptext,guiskin.customStyles[18]);

@@ -990,6 +990,11 @@ void checkresolution()
 				{
 					ImgList = broadcastImageDetail.Split('@');
 				}
+				// The links and the image index are static, so those of an earlier description
+				// are cleared before the theme adds this one's.
+				imgLink.Clear();
+				TargetLink.Clear();
+				j=0;
 				// The theme download is not started here. Update sees this flag on the next frame,
 				// clears it and starts the theme once, so the switch runs once per fetched
 				// description.
@@ -999,7 +1004,7 @@ void checkresolution()
 			else {
 				print("error is"+w_broadcast.error);
 			}
-		}catch(UnityException ex)
+		}catch(Exception ex)
 		{
 			print("error is"+ex.Message);
 		}

@@ -182,6 +182,9 @@ public class TileAds : MonoBehaviour {
 				dataRes = LitJson.JsonMapper.ToJson(jd[1]);
 				JsonData jdres = LitJson.JsonMapper.ToObject(dataRes);
 				ArrayList arrList = new ArrayList();
+				// TileList is static, so the rows of an earlier parse in the same process are
+				// cleared first.
+				TileList.Clear();
 				for (int i = 0; i < jdres.Count; i++)
 				{
 					string[] strArr = new string[jdres[i].Count];
@@ -190,8 +193,6 @@ public class TileAds : MonoBehaviour {
 							strArr[j] = jdres[i][j].ToString();
 							arrList.Add(strArr[j]);
 						}
-						// TileList is static and only appended to, so every parse in the same
-						// process adds its rows after any rows already there.
 						TileList.Add(new TileAdList(arrList[0].ToString(), arrList[1].ToString(), arrList[2].ToString(), arrList[3].ToString(),
 													arrList[4].ToString(), arrList[5].ToString()));
 						arrList.Clear();
@@ -234,6 +235,7 @@ public class TileAds : MonoBehaviour {
 		dataRes = LitJson.JsonMapper.ToJson(jd[1]);
 		JsonData jdres = LitJson.JsonMapper.ToObject(dataRes);
 		ArrayList arrList = new ArrayList();
+		TileList.Clear();
 		for (int i = 0; i < jdres.Count; i++)
 		{
 			string[] strArr = new string[jdres[i].Count];
@@ -257,6 +259,8 @@ public class TileAds : MonoBehaviour {
 		TotalListCount=strTotalCount;
 
 		strArrTileAdsData = new string[strTotalCount];
+		TileListIcon.Clear();
+		TileGridIcon.Clear();
 		for (int i = 0; i <= strTotalCount1; i++)
 		{
 			TileAdName = TileList[i].sName;
@@ -892,10 +896,11 @@ public class TileAds : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Also starts a further Timer chain each time it is called.
+	/// On regaining focus, measures the time away and starts a further Timer chain.
 	/// </summary>
-	private void OnApplicationFocus()
+	private void OnApplicationFocus(bool focus)
 	{
+		if (!focus) return;
 		ResetCounters_calculationFocus();
 		StartCoroutine("Timer");
 	}

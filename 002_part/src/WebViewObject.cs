@@ -155,6 +155,7 @@ public class WebViewObject : MonoBehaviour {
   }
 
   public byte[] LoadImg(byte[] imgbyte) {
+    if (webView == null) return null;
     byte[] n = webView.Call<byte[]>("convrtByteTopng", new object[]{imgbyte});
     return n;
   }

@@ -83,9 +83,6 @@ public class googleAnalyticsMaintian : MonoBehaviour
                 // other value drops the event.
                 if (PlayerPrefs.HasKey("AnalyticsStatus") && PlayerPrefs.GetString("AnalyticsStatus") == "2")
                 {
-	// Each call sends the event twice, once through this overload and once through the builder.
-	googleAnalytics.LogEvent (Category,Action,Label, value);
-	
 	googleAnalytics.LogEvent (new EventHitBuilder()
 	                          .SetEventCategory(Category)
 	                          .SetEventAction(Action)

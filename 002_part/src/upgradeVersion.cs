@@ -268,10 +268,10 @@ public class UpgradeVersion : MonoBehaviour {
 										// number.
 										CurrentVersion = float.Parse (JalvonixEngineData.AppVersionNo);
 	
-										// Any difference shows the prompt, including a server
-										// version lower than the installed one. Versions are
-										// compared as floats, so "1.1" and "1.10" count as equal.
-										if (NewVersion != CurrentVersion && NewVersion != 0) {
+										// Only a server version above the installed one shows
+										// the prompt. Versions are compared as floats, so "1.1"
+										// and "1.10" count as equal.
+										if (NewVersion > CurrentVersion && NewVersion != 0) {
 												Debug.Log ("CHOICE UPDATE");
 												isshowUpgradePrompt = true;
 										}
@@ -284,7 +284,7 @@ public class UpgradeVersion : MonoBehaviour {
 								}
 								CurrentVersion = float.Parse (JalvonixEngineData.AppVersionNo);
 				
-								if (NewVersion != CurrentVersion && NewVersion != 0) {
+								if (NewVersion > CurrentVersion && NewVersion != 0) {
 										Debug.Log ("FORCE UPDATE");
 										isshowUpgradePrompt = true;
 								}
