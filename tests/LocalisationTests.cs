@@ -29,6 +29,24 @@ public class LocalisationTests
         Assert.Equal("Continue \n All feature with Ads", JalvonixEngineData.trialcontinuebutton);
     }
 
+    [Fact]
+    public void EnglishTakesBackItsPageTexturesAndEachButtonHasItsOwnText()
+    {
+        using var game = new Game();
+        var texts = new GameObject("Localisation").AddComponent<LocalisationScript1>();
+        var page = new Texture2D(64, 64);
+        texts.optiontext = page;
+        Engine.Frame();
+        texts.checklocalisation(1);
+        texts.checklocalisation(0);
+        Assert.Same(page, texts.optiontext);
+        texts.checklocalisation(7);
+        Assert.DoesNotContain("сбросить", texts.exit);
+        texts.checklocalisation(13);
+        Assert.NotEqual(texts.onetouchbuyfullgame, texts.hintunlimitedbutton);
+        Assert.NotEqual(texts.unlockpowersbuypowers, texts.stoptimerunlimitedbutton);
+    }
+
     [Theory]
     [InlineData(null, "Beginner", 0)]
     [InlineData(2, "Iniciante", 2)]

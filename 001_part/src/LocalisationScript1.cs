@@ -73,6 +73,8 @@ using System;
 	public Texture flag_se;
 	public Texture inappbg;
 	public Texture buyany;
+	// The English page textures are the inspector's, kept for switching back to English.
+	Texture[] englishpages;
 	/// <summary>
 	/// These are readonly instance fields rather than const, so they cannot be used as switch case
 	/// labels. That is why the comparisons in checklocalisation are written as a series of if
@@ -221,10 +223,18 @@ using System;
 		/// </summary>
 		public virtual void checklocalisation (byte localvalue)
 		{
-			
+			if (englishpages == null)
+				englishpages = new Texture[] { onetouchtext, optiontext, helptext, abouttext, helpcontent, aboutcompanypage, aboutproductpage };
 			
 			if (localvalue==ENGLISH) 
 			{
+			onetouchtext=englishpages[0];
+			optiontext=englishpages[1];
+			helptext=englishpages[2];
+			abouttext=englishpages[3];
+			helpcontent=englishpages[4];
+			aboutcompanypage=englishpages[5];
+			aboutproductpage=englishpages[6];
 
 				beginnermode="Beginner";
 				challengermode="Challenger";
@@ -320,9 +330,9 @@ using System;
 			if (localvalue==SPANISH) 
 			{
 
-			// Unlike the English block, each block from here on also loads the option, help and
-			// about page textures. Those images carry their own language's text, and their file
-			// names end in a number.
+			// Unlike the English block, which takes back the inspector's textures, each block from
+			// here on loads the option, help and about page textures. Those images carry their own
+			// language's text, and their file names end in a number.
 			inappbg=Resources.Load("inappbg/1") as Texture;
 			buyany=Resources.Load("inappbg/b1") as Texture;
 			flag_se=Resources.Load("flag/spanish_se") as Texture;
@@ -1208,7 +1218,7 @@ using System;
 			hundreadhints="100 suggerimenti";
 			hintunlimitedbutton="Suggerimento \n Illimitato";
 			stoptimerunlimitedbutton="Ferma il \n tempo illimitato";
-			unlockbutton="sblocca poteri-\n acquista poteri";
+			unlockbutton="sblocca";
 			soundon="Suono On";
 			soundoff="Suono Off";
 			vibrationon="Vibrazione On ";
@@ -1260,7 +1270,7 @@ using System;
 				beginnermode="Начинающий";
 				challengermode="претендент";
 				mastermode="мастер";
-				exit="сбросить игру?";
+				exit="Вы хотите \n выйти из игры?";
 				aboutcompany="О компании";
 				aboutproduct="О продукте";
 				moreapp="Доп. приложения";
@@ -1568,8 +1578,8 @@ using System;
 			hundreadtimes="100 回";
 			fiftyhints="50 ヒント";
 			hundreadhints="100 ヒント";
-			hintunlimitedbutton="ワンタッチ \n すべてのゲームを購入する";
-			stoptimerunlimitedbutton="パワーをアンロック \n パワーを購入する";
+			hintunlimitedbutton="ヒント \n 無制限";
+			stoptimerunlimitedbutton="ストップタイマー \n 無制限";
 			unlockbutton="アンロック";
 			soundon="音声オン";
 			soundoff="音声オフ";
