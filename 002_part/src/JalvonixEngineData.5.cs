@@ -287,10 +287,10 @@ public partial class JalvonixEngineData : MonoBehaviour
 	}
  
 	/// <summary>
-	/// Unity calls this on both gaining and losing focus, since the parameter is left out, so the
-	/// day checks and the reset-gap check run on both edges.
+	/// Unity calls this on both gaining and losing focus. The day checks run on both edges; the
+	/// reset gap is measured only on regaining focus.
 	/// </summary>
-	void OnApplicationFocus() 
+	void OnApplicationFocus(bool focus) 
 	{ 
 		// The day checks run only after a first pass has already stored "showFullAds"; that key is
 		// written on every pass of DateCalculation, so once set it stays.
@@ -300,7 +300,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 		 Calculate_WaitTimer_Hours();
 		}
 		// Runs whether or not the day checks ran, so the reset gap is always measured on focus.
-		ResetCounters_calculationFocus();
+		if (focus) ResetCounters_calculationFocus();
 	}
     
 	/// <summary>
