@@ -214,12 +214,11 @@ public class BroadCast : MonoBehaviour  {
     /// </summary>
     /// <returns></returns>
 	IEnumerator Theme1() {
-		src= new string[2];
 		// Splitting "imageUrl#targetUrl" gives the image at index 0 and the tap target at index 1.
 		// An entry without '#' has no index 1.
-		src = ImgList[0].ToString().Split('#');
-		imgLink.Add(src[0].ToString());
-		TargetLink.Add(src[1].ToString());
+		src = ImgList[0].Split('#');
+		imgLink.Add(src[0]);
+		TargetLink.Add(src[1]);
 	  
 		WWW w_broadcastImg  = new WWW(imgLink[0].ToString());
 		yield return w_broadcastImg;
@@ -239,12 +238,11 @@ public class BroadCast : MonoBehaviour  {
 	}
 	void Theme2() {
 
-		 src= new string[2];
 		  for (int a = 0; a < ImgList.Length; a++)
 		  {
-				 src = ImgList[a].ToString().Split('#');
-				 imgLink.Add(src[0].ToString());
-				 TargetLink.Add(src[1].ToString());
+				 src = ImgList[a].Split('#');
+				 imgLink.Add(src[0]);
+				 TargetLink.Add(src[1]);
 		  }
 
 
@@ -329,10 +327,9 @@ public class BroadCast : MonoBehaviour  {
     /// <returns></returns>
 	IEnumerator Theme3() {
 
-		src= new string[2];
-		src = ImgList[0].ToString().Split('#');
-		imgLink.Add(src[0].ToString());
-		TargetLink.Add(src[1].ToString());
+		src = ImgList[0].Split('#');
+		imgLink.Add(src[0]);
+		TargetLink.Add(src[1]);
 	   
 		WWW w_broadcastImg  = new WWW(imgLink[0].ToString());
 		yield return w_broadcastImg;
@@ -352,10 +349,9 @@ public class BroadCast : MonoBehaviour  {
     /// </summary>
     /// <returns></returns>
 	IEnumerator Theme5() {
-		src= new string[2];
-		src = ImgList[0].ToString().Split('#');
-		imgLink.Add(src[0].ToString());
-		TargetLink.Add(src[1].ToString());
+		src = ImgList[0].Split('#');
+		imgLink.Add(src[0]);
+		TargetLink.Add(src[1]);
 	  
 		WWW w_broadcastImg  = new WWW(imgLink[0].ToString());
 		yield return w_broadcastImg;

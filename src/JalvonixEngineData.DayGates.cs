@@ -345,8 +345,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 				    PlayerPrefs.SetString("CurDate3", installationDate.ToBinary().ToString());
 				}
 				else
-				{  long tempDate = Convert.ToInt64(PlayerPrefs.GetString("CurDate3"));
-					installationDate = DateTime.FromBinary(tempDate);
+				{  installationDate = DateTime.FromBinary(Convert.ToInt64(PlayerPrefs.GetString("CurDate3")));
 				}
 				
 				//find current date.
@@ -524,7 +523,6 @@ public partial class JalvonixEngineData : MonoBehaviour
 	public string removeWhiteSpace (string s){
 		if (s != null) {
 			char[] charArray = s.ToCharArray ();
-			string myNewString;
 			
 			System.Text.StringBuilder myStringBuilder = new System.Text.StringBuilder (); //Need a StringBuilder object to build our string since we want it to be flexible later. System.Text is the namespace required to do this.	
 			
@@ -537,8 +535,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 				}
 			}
 			
-			myNewString = myStringBuilder.ToString ();
-			return myNewString;
+			return myStringBuilder.ToString ();
 		}
 		return null;
 	}	
@@ -598,8 +595,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 		// Gap between this focus and the last pause, in milliseconds. Example: pause stored as
 		// 1000000, focus at 2800000 gives 1800000 ms, which is 30 minutes and triggers the reset.
 		long diff = Focus_numOfMilliseconds - pause_numOfMilliseconds ;
-		double inDouble = Convert.ToDouble(diff);
-		Focus_min = inDouble / 60000;
+		Focus_min = Convert.ToDouble(diff) / 60000;
 		// Convert.ToInt32 on a double rounds to nearest with ties to even, so the reset fires from
 		// about 29.5 minutes of gap, not exactly 30. A negative gap (clock moved back) never
 		// resets.

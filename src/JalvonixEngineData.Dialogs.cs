@@ -38,7 +38,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 				customskin.customStyles [30].font = myFont1;
 				// Localisation value 15 selects prebuilt Hindi images instead of text labels, so
 				// Hindi text never goes through the font assigned on the line above.
-				if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+				if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 						GUI.DrawTexture (new Rect (Screen.width * 0.26f, Screen.height * 0.56f, Screen.width * trialbuyunlockbuttonhindi.width / 480f, Screen.height * trialbuyunlockbuttonhindi.height / 800f), trialbuyunlockbuttonhindi);
 						GUI.DrawTexture (new Rect (Screen.width * 0.26f, Screen.height * 0.65f, Screen.width * trialcontinuebuttonhindi.width / 480f, Screen.height * trialcontinuebuttonhindi.height / 800f), trialcontinuebuttonhindi);
 						GUI.DrawTexture (new Rect (Screen.width * 0.14f, Screen.height * 0.4f, Screen.width * trialperiodcontenthindi.width / 480f, Screen.height * trialperiodcontenthindi.height / 800f), trialperiodcontenthindi);
@@ -67,7 +67,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 						GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), WaitBG_Large);
 						
 						GUI.DrawTexture (new Rect (Screen.width * 0.03f, Screen.height * 0.058f, Screen.width * waitprompt_Large.width / 480f, Screen.height * (waitprompt_Large.height * 1.12f) / 800), waitprompt_Large);
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 								GUI.DrawTexture (new Rect ((Screen.width * 0.2f), Screen.height * 0.19f, Screen.width * waittimercontenthindi.width / 480f, Screen.height * waittimercontenthindi.height / 800f), waittimercontenthindi);
 						} else {
 								GUI.Label (new Rect ((Screen.width * 0.04f), Screen.height * 0.19f, Screen.width * waitprompt_Large.width / 480f, Screen.height * 70 / 800f), waittimercontent, customskin.customStyles [30]);
@@ -126,7 +126,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 						}
 
 						//  language                                 
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {		
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {		
 								GUI.DrawTexture (new Rect (Screen.width * 0.15f, Screen.height * 0.85f, Screen.width * waittimerbuynowbuttonhindi.width / 480f, Screen.height * waittimerbuynowbuttonhindi.height / 800f), waittimerbuynowbuttonhindi);
 								GUI.DrawTexture (new Rect (Screen.width * 0.6f, Screen.height * 0.85f, Screen.width * waittimercontinuebuttonhindi.width / 480f, Screen.height * waittimercontinuebuttonhindi.height / 800f), waittimercontinuebuttonhindi);
 						} else {
@@ -212,7 +212,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 						}
 
 						//language
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 								GUI.DrawTexture (new Rect (Screen.width * 0.155f, Screen.height * 0.92f, Screen.width * waittimerbuynowbuttonhindi.width / 480f, Screen.height * waittimerbuynowbuttonhindi.height / 800f), waittimerbuynowbuttonhindi);
 								GUI.DrawTexture (new Rect (Screen.width * 0.6f, Screen.height * 0.92f, Screen.width * waittimercontinuebuttonhindi.width / 480f, Screen.height * waittimercontinuebuttonhindi.height / 800f), waittimercontinuebuttonhindi);
 						} else {
@@ -243,7 +243,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 						GUI.DrawTexture (new Rect (Screen.width * 0.03f, Screen.height * 0.058f, Screen.width * waitprompt_Large.width / 480f, Screen.height * (waitprompt_Large.height * 1.12f) / 800), waitprompt_Large);
 					
 						GUI.Label (new Rect (Screen.width * 0.03f, Screen.height * 0.058f, Screen.width * waitprompt_Large.width / 480f, Screen.height * 100 / 800f), ApplicationName, customskin.customStyles [23]);
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 								GUI.DrawTexture (new Rect ((Screen.width * 0.2f), Screen.height * 0.18f, Screen.width * waittimercontenthindi.width / 480f, Screen.height * waittimercontenthindi.height / 800f), waittimercontenthindi);
 						} else {
 								// The English text uses the width of waitprompt, not
@@ -297,7 +297,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 								Application.LoadLevel (Application.loadedLevelName);
 						}
 
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 								GUI.DrawTexture (new Rect (Screen.width * 0.15f, Screen.height * 0.37f, Screen.width * waittimerbuynowbuttonhindi.width / 480f, Screen.height * waittimerbuynowbuttonhindi.height / 800f), waittimerbuynowbuttonhindi);
 								GUI.DrawTexture (new Rect (Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * waittimercontinuebuttonhindi.width / 480f, Screen.height * waittimercontinuebuttonhindi.height / 800f), waittimercontinuebuttonhindi);
 						} else {
@@ -327,7 +327,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 					
 					
 						GUI.DrawTexture (new Rect (Screen.width * 0.041f, Screen.height * 0.2f, Screen.width * waitprompt.width / 480f, Screen.height * (waitprompt.height * 1.2f) / 800), waitprompt);
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 								GUI.DrawTexture (new Rect (Screen.width * 0.2f, Screen.height * 0.35f, Screen.width * waittimercontenthindi.width / 480f, Screen.height * waittimercontenthindi.height / 800f), waittimercontenthindi);
 						} else {
 								GUI.Label (new Rect (Screen.width * 0.04f, Screen.height * 0.35f, Screen.width * waitprompt.width / 480f, Screen.height * 70 / 800f), waittimercontent, customskin.customStyles [30]);
@@ -382,7 +382,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 								smallwaitbool = false;
 						}
 						//  language                                 
-						if ((byte)PlayerPrefs.GetInt ("localisationvalue") == 15) {
+						if (PlayerPrefs.GetInt ("localisationvalue") == 15) {
 								GUI.DrawTexture (new Rect (Screen.width * 0.15f, Screen.height * 0.64f, Screen.width * waittimerbuynowbuttonhindi.width / 480f, Screen.height * waittimerbuynowbuttonhindi.height / 800f), waittimerbuynowbuttonhindi);
 								GUI.DrawTexture (new Rect (Screen.width * 0.6f, Screen.height * 0.64f, Screen.width * waittimercontinuebuttonhindi.width / 480f, Screen.height * waittimercontinuebuttonhindi.height / 800f), waittimercontinuebuttonhindi);
 						} else {

@@ -43,7 +43,7 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 
 	// After a full day, the daily wait-timer counts and indexes go back to zero and the window
 	// restarts from now. Earlier windows leave nothing behind.
-	if(hour>=24)
+	if(hour>=twentyfourhours)
 	{
 		hour=0;
 		temp_WaitTimer_Daycount=0;

@@ -222,7 +222,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 		{
 			for (int x = 2; x < boxTexture.width - 2; x++)
 			{
-				color = new Color(00f, 00f, 00f);
+				color = new Color(0f, 0f, 0f);
 				boxTexture.SetPixel(x, y, color);
 			}
 		}

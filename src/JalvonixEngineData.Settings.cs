@@ -194,17 +194,15 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						{
 
-							string[] countStr = new string[2];
-
 							// A pair without ':' yields a one-element array, so reading
 							// countStr[1] throws.
-							countStr = WaitTimerStr[i].ToString().Split(Convert.ToChar(":"));
+							string[] countStr = WaitTimerStr[i].Split(':');
 
 							if (countStr[1] != string.Empty && countStr[1] != "0" && countStr[1] != "NA")
 
 							{
 
-								WaitTimer.Add(countStr[1].ToString());
+								WaitTimer.Add(countStr[1]);
 
 							}
 
@@ -212,7 +210,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 							{
 
-								WaitTimer.Add(countStr[0].ToString());
+								WaitTimer.Add(countStr[0]);
 
 							}
 
@@ -238,9 +236,9 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						string[] parts = Full_broadcastdata.Split('@');
 
-						broadcastStatus = parts[0].ToString();
+						broadcastStatus = parts[0];
 
-						if (parts[1].ToString() == string.Empty || parts[1].ToString() == "NA")
+						if (parts[1] == string.Empty || parts[1] == "NA")
 
 							broadcastCounter = 0;
 
@@ -248,13 +246,13 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 							broadcastCounter = System.Convert.ToInt32(parts[1]);
 
-						if (parts[2].ToString() == string.Empty || parts[2].ToString() == "NA")
+						if (parts[2] == string.Empty || parts[2] == "NA")
 
 							broadcastTime = 0;
 
 						else
 
-							broadcastTime = System.Convert.ToInt32(parts[2].ToString());
+							broadcastTime = System.Convert.ToInt32(parts[2]);
 
 					}
 
@@ -824,7 +822,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 					{
 
-						TileAds_Startday = Convert.ToString(tags.InnerText);
+						TileAds_Startday = tags.InnerText;
 
 						PlayerPrefs.SetString("ad_tilesstartday",TileAds_Startday);
 
@@ -834,7 +832,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 					{
 
-						TileAdsStatus = Convert.ToString(tags.InnerText);
+						TileAdsStatus = tags.InnerText;
 
 						PlayerPrefs.SetString("ad_tilesstatus",TileAdsStatus);
 

@@ -289,11 +289,11 @@ public class ServerAds : MonoBehaviour
 		{
 			if (hdrOrFtr == "Header")
 			{
-				HeaderAdsDisplayNew(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), Convert.ToInt32(JalvonixEngineData.addwidth), Convert.ToInt32(JalvonixEngineData.bannerHeight), true);
+				HeaderAdsDisplayNew(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), JalvonixEngineData.addwidth, Convert.ToInt32(JalvonixEngineData.bannerHeight), true);
 			}
 			else if (hdrOrFtr == "Footer")
 			{
-				FooterAdsDisplayNew(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), Convert.ToInt32(JalvonixEngineData.addwidth), Convert.ToInt32(JalvonixEngineData.bannerHeight), true);
+				FooterAdsDisplayNew(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), JalvonixEngineData.addwidth, Convert.ToInt32(JalvonixEngineData.bannerHeight), true);
 			}
 			// The first display waits 5 s. Later calls through wait() display at once.
 			temptime = 0;
@@ -328,7 +328,7 @@ public class ServerAds : MonoBehaviour
 				TotalSdkCount = JalvonixEngineData.BHeaderList.Count;
 				// PNameVal is the Pname of the last list entry. It marks where the index k wraps
 				// back to 0.
-				PNameVal = Convert.ToInt32(JalvonixEngineData.BHeaderList[TotalSdkCount - 1].Pname);
+				PNameVal = JalvonixEngineData.BHeaderList[TotalSdkCount - 1].Pname;
 			}
 			catch
 			{
@@ -530,7 +530,7 @@ public class ServerAds : MonoBehaviour
 		switch (TMP_Footer_PNAME)
 		{
 		case 72:
-			providerIdsFooter = 72.ToString();
+			providerIdsFooter = "72";
 			Appid_banV = TMP_FOOTER_SITEID;
 			if (TMP_FOOTER_WTG < FOOTER_WTG)
 			{
@@ -569,7 +569,7 @@ public class ServerAds : MonoBehaviour
 			}
 			break;
 		case 73:
-			providerIdsFooter = 73.ToString();
+			providerIdsFooter = "73";
 			AppId_ban = TMP_FOOTER_SITEID;
 			if (TMP_FOOTER_WTG < FOOTER_WTG)
 			{
@@ -609,7 +609,7 @@ public class ServerAds : MonoBehaviour
 			}
 			break;
 		case 75:
-			providerIdsFooter = 75.ToString();
+			providerIdsFooter = "75";
 			if (TMP_FOOTER_WTG < FOOTER_WTG)
 			{
 				TMP_FOOTER_WTG++;
@@ -654,8 +654,8 @@ public class ServerAds : MonoBehaviour
 					// The top edge sits 66/800 of the height above the bottom, and the height is
 					// 80/800. At 800 px this gives y 734 and height 80, so the view extends 14 px
 					// past the bottom edge.
-					JalvonixEngineData.addy = (float)Screen.height - (float)Screen.height * 66f / 800f;
-					HeaderAdsDisplay(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), Screen.width, Convert.ToInt32((float)Screen.height * 80f / 800f), true);
+					JalvonixEngineData.addy = Screen.height - Screen.height * 66f / sh;
+					HeaderAdsDisplay(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), Screen.width, Convert.ToInt32(Screen.height * 80f / sh), true);
 					timeToswitch = false;
 				}
 			}
@@ -684,8 +684,8 @@ public class ServerAds : MonoBehaviour
 			providerIdsFooter = headerShowId;
 			JalvonixEngineData.addx = 0f;
 			JalvonixEngineData.addwidth = Screen.width;
-			JalvonixEngineData.addy = (float)Screen.height - (float)Screen.height * 66f / 800f;
-			HeaderAdsDisplay(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), Screen.width, Convert.ToInt32((float)Screen.height * 80f / 800f), true);
+			JalvonixEngineData.addy = Screen.height - Screen.height * 66f / sh;
+			HeaderAdsDisplay(Convert.ToInt32(JalvonixEngineData.addx), Convert.ToInt32(JalvonixEngineData.addy), Screen.width, Convert.ToInt32(Screen.height * 80f / sh), true);
 			break;
 		}
 	}
@@ -803,28 +803,27 @@ public class ServerAds : MonoBehaviour
 				{
 					PlayerPrefs.SetString("adsDetail_Shared", addsDetails);
 					string[] array = addsDetails.Split('#');
-					if (!(array[1].ToString() == string.Empty) && array[1].ToString() != null)
+					if (!(array[1] == string.Empty) && array[1] != null)
 					{
 						// FetchDuration comes from the server in seconds. Zero turns off periodic
 						// fetching in Timer.
-						FetchDuration = Convert.ToInt32(array[1].ToString());
+						FetchDuration = Convert.ToInt32(array[1]);
 					}
-					backGroundAdds = array[2].ToString();
-					if (!(array[3].ToString() == string.Empty) && array[3].ToString() != null)
+					backGroundAdds = array[2];
+					if (!(array[3] == string.Empty) && array[3] != null)
 					{
-						backGround_ads_referesh_Max = Convert.ToInt32(array[3].ToString());
+						backGround_ads_referesh_Max = Convert.ToInt32(array[3]);
 					}
 				}
 			}
 		}
 		catch (Exception ex)
 		{
-			Exception e = ex;
-			Debug.Log("exception...in WaitFor_getAdsDetails1" + e.Message);
+			Debug.Log("exception...in WaitFor_getAdsDetails1" + ex.Message);
 			w_gd.Dispose();
 			StopCoroutine("waitforAdsDetails");
 			StartCoroutine("waitforAdsDetails");
-			throw e;
+			throw ex;
 		}
 		w_gd.Dispose();
 		StopCoroutine("waitforAdsDetails");
@@ -840,7 +839,6 @@ public class ServerAds : MonoBehaviour
 		{
 			if (www_gh1.error == null && www_gh1.isDone)
 			{
-				string strBannerAds = www_gh1.text;
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
 				xmlDocument.LoadXml(www_gh1.text);
@@ -861,14 +859,14 @@ public class ServerAds : MonoBehaviour
 					// of one list belongs to index i of the other.
 					htmlres = Regex.Split(htmlResStr, "\\~\\#\\~");
 					AdsProviderIdArr = Regex.Split(adsProviderIdStr, "\\~\\#\\~");
-					JalvonixEngineData.AdsId = AdsProviderIdArr[0].ToString();
+					JalvonixEngineData.AdsId = AdsProviderIdArr[0];
 					// Only the values 1 and 2 are handled. With 2, the response must hold at least
 					// two entries in each list, or the indexing throws and the catch below logs
 					// it.
 					if (totalmigad == 1)
 					{
 						HeaderHtml = WWW.UnEscapeURL(htmlres[0]);
-						headerShowId = AdsProviderIdArr[0].ToString();
+						headerShowId = AdsProviderIdArr[0];
 						if (HeaderHtml != string.Empty)
 						{
 							AdsGUI_Header(HeaderHtml, false);
@@ -878,8 +876,8 @@ public class ServerAds : MonoBehaviour
 					{
 						HeaderHtml = WWW.UnEscapeURL(htmlres[0]);
 						FooterHtml = WWW.UnEscapeURL(htmlres[1]);
-						headerShowId = AdsProviderIdArr[0].ToString();
-						footerShowId = AdsProviderIdArr[1].ToString();
+						headerShowId = AdsProviderIdArr[0];
+						footerShowId = AdsProviderIdArr[1];
 						if (HeaderHtml != string.Empty)
 						{
 							AdsGUI_Header(HeaderHtml, false);
@@ -905,8 +903,7 @@ public class ServerAds : MonoBehaviour
 		}
 		catch (Exception ex)
 		{
-			Exception ex2 = ex;
-			Debug.Log("Exception in WaitFor_getAds1......." + ex2.Message);
+			Debug.Log("Exception in WaitFor_getAds1......." + ex.Message);
 		}
 		www_gh1.Dispose();
 	}
@@ -985,14 +982,14 @@ public class ServerAds : MonoBehaviour
 		{
 			if (i == 0)
 			{
-				JalvonixEngineData.webViewObject2.setSDKMultiWaitTimer("77", WWW.UnEscapeURL(WaitHtmlres[i]), WaitAdsProviderId[i], 2, Screen.width, Screen.height, Convert.ToInt32((float)Screen.width * 393f / 480f), JalvonixEngineData.adsheight, Convert.ToInt32((float)Screen.height * 0.435f + (float)i * JalvonixEngineData.adsheight), Convert.ToInt32((float)Screen.width * 0.083f), true);
+				JalvonixEngineData.webViewObject2.setSDKMultiWaitTimer("77", WWW.UnEscapeURL(WaitHtmlres[i]), WaitAdsProviderId[i], 2, Screen.width, Screen.height, Convert.ToInt32(Screen.width * 393f / sw), JalvonixEngineData.adsheight, Convert.ToInt32(Screen.height * 0.435f + i * JalvonixEngineData.adsheight), Convert.ToInt32(Screen.width * 0.083f), true);
 			}
 			else
 			{
 				// For item i, y = 0.435·h + i·adsheight + 15·i. At h 800 with adsheight 50, item 0
 				// sits at 348 and item 1 at 413. WaitAdsProviderId must be at least as long as
 				// WaitHtmlres.
-				JalvonixEngineData.webViewObject2.setSDKMultiWaitTimer("77", WWW.UnEscapeURL(WaitHtmlres[i]), WaitAdsProviderId[i], 2, Screen.width, Screen.height, Convert.ToInt32((float)Screen.width * 393f / 480f), JalvonixEngineData.adsheight, Convert.ToInt32((float)Screen.height * 0.435f + (float)i * JalvonixEngineData.adsheight + (float)(i * 15)), Convert.ToInt32((float)Screen.width * 0.083f), false);
+				JalvonixEngineData.webViewObject2.setSDKMultiWaitTimer("77", WWW.UnEscapeURL(WaitHtmlres[i]), WaitAdsProviderId[i], 2, Screen.width, Screen.height, Convert.ToInt32(Screen.width * 393f / sw), JalvonixEngineData.adsheight, Convert.ToInt32(Screen.height * 0.435f + i * JalvonixEngineData.adsheight + i * 15), Convert.ToInt32(Screen.width * 0.083f), false);
 			}
 		}
 	}
@@ -1091,19 +1088,19 @@ public class ServerAds : MonoBehaviour
 			customskin.customStyles[26].font = btnFont;
 			if (providerIdsFooter == "72" || providerIdsFooter == "73" || providerIdsFooter == "75")
 			{
-				GUI.Label(new Rect((float)Screen.width * 0.005f, (float)Screen.height * 0.85f, (float)Screen.width * 300f / 480f, (float)Screen.height * 400f / 800f), "Footer Ads=" + providerIdsFooter, customskin.customStyles[26]);
+				GUI.Label(new Rect(Screen.width * 0.005f, Screen.height * 0.85f, Screen.width * 300f / sw, Screen.height * 400f / sh), "Footer Ads=" + providerIdsFooter, customskin.customStyles[26]);
 			}
 			else
 			{
-				GUI.Label(new Rect((float)Screen.width * 0.005f, (float)Screen.height * 0.85f, (float)Screen.width * 300f / 480f, (float)Screen.height * 400f / 800f), string.Empty + providerIdsFooter, customskin.customStyles[26]);
+				GUI.Label(new Rect(Screen.width * 0.005f, Screen.height * 0.85f, Screen.width * 300f / sw, Screen.height * 400f / sh), string.Empty + providerIdsFooter, customskin.customStyles[26]);
 			}
 		}
 		else if (totalmigad == 2 && !(headerShowId == string.Empty) && !(footerShowId == string.Empty) && ACTIVE_CODE.Equals("ACTIVE") && showBannewAds == 1)
 		{
 			GUI.skin = customskin;
 			customskin.customStyles[26].font = btnFont;
-			GUI.Label(new Rect((float)Screen.width * 0.1f, (float)Screen.height * 0.25f, (float)Screen.width * 300f / 480f, (float)Screen.height * 50f / 800f), headerShowId, customskin.customStyles[26]);
-			GUI.Label(new Rect((float)Screen.width * 0.1f, (float)Screen.height * 0.35f, (float)Screen.width * 300f / 480f, (float)Screen.height * 50f / 800f), footerShowId, customskin.customStyles[26]);
+			GUI.Label(new Rect(Screen.width * 0.1f, Screen.height * 0.25f, Screen.width * 300f / sw, Screen.height * 50f / sh), headerShowId, customskin.customStyles[26]);
+			GUI.Label(new Rect(Screen.width * 0.1f, Screen.height * 0.35f, Screen.width * 300f / sw, Screen.height * 50f / sh), footerShowId, customskin.customStyles[26]);
 		}
 	}
 
@@ -1111,31 +1108,31 @@ public class ServerAds : MonoBehaviour
 	{
 		// The font size steps with screen width: below 400 gives 18, then 20, 25 and 30, and 1080
 		// or more gives 40.
-		if ((float)Screen.width < 400f)
+		if (Screen.width < 400f)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 18;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if ((float)Screen.width >= 400f && (float)Screen.width < 500f)
+		else if (Screen.width >= 400f && Screen.width < 500f)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 20;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if ((float)Screen.width >= 500f && (float)Screen.width < 700f)
+		else if (Screen.width >= 500f && Screen.width < 700f)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 25;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if ((float)Screen.width >= 700f && (float)Screen.width < 1080f)
+		else if (Screen.width >= 700f && Screen.width < 1080f)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 30;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if ((float)Screen.width >= 1080f)
+		else if (Screen.width >= 1080f)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 40;

@@ -454,19 +454,19 @@ public class TileAds : MonoBehaviour {
 			GetStringValue = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
 			// An empty list, or k beyond the array, throws here and the catch leaves the previous
 			// tile unchanged.
-			string iStrData = GetStringValue[k].ToString();
+			string iStrData = GetStringValue[k];
 			string[] arrStrData = Regex.Split(iStrData,"@");
 		
-			tPkjId = arrStrData[1].ToString();
+			tPkjId = arrStrData[1];
 			bPkjId = JalvonixEngineData.webViewObject.IsAppExist(tPkjId);
 			bool bShowMoreApps = false;
 
 			if(bPkjId == false)
 			{
-				tName = arrStrData[0].ToString();
-				tPkjId = arrStrData[1].ToString();
-				tLink = arrStrData[2].ToString();
-				tHtml = arrStrData[3].ToString();
+				tName = arrStrData[0];
+				tPkjId = arrStrData[1];
+				tLink = arrStrData[2];
+				tHtml = arrStrData[3];
 				
 				StartCoroutine(LoadGridTileAdsTextureFromFile());
 			}
@@ -490,10 +490,10 @@ public class TileAds : MonoBehaviour {
 					}
 					
 					GetStringValue = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-					string istrdata = GetStringValue[k].ToString();
+					string istrdata = GetStringValue[k];
 					arrStrData1 = Regex.Split(istrdata,"@");
 		
-					tPkjId = arrStrData1[1].ToString();
+					tPkjId = arrStrData1[1];
 					bPkjId = JalvonixEngineData.webViewObject.IsAppExist(tPkjId);
 						
 					if(bPkjId == false)
@@ -505,9 +505,9 @@ public class TileAds : MonoBehaviour {
 				}
 				if(!bShowMoreApps)
 				{
-					tName = arrStrData1[0].ToString();
-					tLink = arrStrData1[2].ToString();
-					tHtml = arrStrData1[3].ToString();
+					tName = arrStrData1[0];
+					tLink = arrStrData1[2];
+					tHtml = arrStrData1[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile());
 				}
@@ -544,19 +544,19 @@ public class TileAds : MonoBehaviour {
 		try
 		{
 			GetStringValue1 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-			string iStrData = GetStringValue1[k1].ToString();
+			string iStrData = GetStringValue1[k1];
 			string[] arrStrData = Regex.Split(iStrData,"@");
 		
-			tPkjId1 = arrStrData[1].ToString();
+			tPkjId1 = arrStrData[1];
 			bPkjId1 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId1);
 			bool bShowMoreApps = false;
 		
 			if(bPkjId1 == false)
 			{
-				tName1 = arrStrData[0].ToString();
-				tPkjId1 = arrStrData[1].ToString();
-				tLink1 = arrStrData[2].ToString();
-				tHtml1 = arrStrData[3].ToString();
+				tName1 = arrStrData[0];
+				tPkjId1 = arrStrData[1];
+				tLink1 = arrStrData[2];
+				tHtml1 = arrStrData[3];
 				
 				StartCoroutine(LoadGridTileAdsTextureFromFile_1());
 			}
@@ -579,10 +579,10 @@ public class TileAds : MonoBehaviour {
 					}
 					
 					GetStringValue1 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-					string iStrData1 = GetStringValue1[k1].ToString();
+					string iStrData1 = GetStringValue1[k1];
 					istrdata = Regex.Split(iStrData1,"@");
 		
-					tPkjId1 = istrdata[1].ToString();
+					tPkjId1 = istrdata[1];
 					bPkjId1 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId1);
 						
 					if(bPkjId1 == false)
@@ -593,9 +593,9 @@ public class TileAds : MonoBehaviour {
 				
 				if(!bShowMoreApps)
 				{
-					tName1 = istrdata[0].ToString();
-					tLink1 = istrdata[2].ToString();
-					tHtml1 = istrdata[3].ToString();
+					tName1 = istrdata[0];
+					tLink1 = istrdata[2];
+					tHtml1 = istrdata[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile_1());
 				}
@@ -626,19 +626,19 @@ public class TileAds : MonoBehaviour {
 		try
 		{
 			GetStringValue2 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-			string iStrData = GetStringValue2[k2].ToString();
+			string iStrData = GetStringValue2[k2];
 			string[] arrStrData = Regex.Split(iStrData,"@");
 		
-			tPkjId2 = arrStrData[1].ToString();
+			tPkjId2 = arrStrData[1];
 			bPkjId2 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId2);
 			bool bShowMoreApps = false;
 		
 			if(bPkjId2 == false)
 			{
-				tName2 = arrStrData[0].ToString();
-				tPkjId2 = arrStrData[1].ToString();
-				tLink2 = arrStrData[2].ToString();
-				tHtml2 = arrStrData[3].ToString();
+				tName2 = arrStrData[0];
+				tPkjId2 = arrStrData[1];
+				tLink2 = arrStrData[2];
+				tHtml2 = arrStrData[3];
 				
 				StartCoroutine(LoadGridTileAdsTextureFromFile_2());
 			}
@@ -660,10 +660,10 @@ public class TileAds : MonoBehaviour {
 					}
 					
 					GetStringValue2 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-					string iStrData1 = GetStringValue2[k2].ToString();
+					string iStrData1 = GetStringValue2[k2];
 					istrdata = Regex.Split(iStrData1,"@");
 		
-					tPkjId2 = istrdata[1].ToString();
+					tPkjId2 = istrdata[1];
 					bPkjId2 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId2);
 						
 					if(bPkjId2 == false)
@@ -674,9 +674,9 @@ public class TileAds : MonoBehaviour {
 				
 				if(!bShowMoreApps)
 				{
-					tName2 = istrdata[0].ToString();
-					tLink2 = istrdata[2].ToString();
-					tHtml2 = istrdata[3].ToString();
+					tName2 = istrdata[0];
+					tLink2 = istrdata[2];
+					tHtml2 = istrdata[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile_2());
 				}
@@ -716,19 +716,19 @@ public class TileAds : MonoBehaviour {
 		try
 		{
 			GetStringValue3 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-			string iStrData = GetStringValue3[ktest].ToString();
+			string iStrData = GetStringValue3[ktest];
 			string[] arrStrData = Regex.Split(iStrData,"@");
 		
-			tPkjId3 = arrStrData[1].ToString();
+			tPkjId3 = arrStrData[1];
 			bPkjId3 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId3);
 			bool bShowMoreApps = false;
 		
 			if(bPkjId3 == false)
 			{
-				tName3 = arrStrData[0].ToString();
-				tPkjId3 = arrStrData[1].ToString();
-				tLink3 = arrStrData[2].ToString();
-				tHtml3 = arrStrData[3].ToString();
+				tName3 = arrStrData[0];
+				tPkjId3 = arrStrData[1];
+				tLink3 = arrStrData[2];
+				tHtml3 = arrStrData[3];
 		
 				StartCoroutine(LoadGridTileAdsTextureFromFile_test());
 			}
@@ -750,10 +750,10 @@ public class TileAds : MonoBehaviour {
 					}
 					
 					GetStringValue3 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-					string iStrData2 = GetStringValue3[ktest].ToString();
+					string iStrData2 = GetStringValue3[ktest];
 					istrdata = Regex.Split(iStrData2,"@");
 		
-					tPkjId3 = istrdata[1].ToString();
+					tPkjId3 = istrdata[1];
 					bPkjId3 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId3);
 						
 					if(bPkjId3 == false)
@@ -765,9 +765,9 @@ public class TileAds : MonoBehaviour {
 				
 				if(!bShowMoreApps)
 				{
-					tName3 = istrdata[0].ToString();
-					tLink3 = istrdata[2].ToString();
-					tHtml3 = istrdata[3].ToString();
+					tName3 = istrdata[0];
+					tLink3 = istrdata[2];
+					tHtml3 = istrdata[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile_test());
 				}
@@ -800,7 +800,7 @@ public class TileAds : MonoBehaviour {
 	{
 	 	// The file index is read from k when the coroutine starts, which happens before k is
 	 	// advanced by the caller.
-	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + (k+"")))
+	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + k))
 		{
             WWW w_Fullimg1 = new WWW("file://" + Application.persistentDataPath + "/GridTileAdImg" + k);
 			yield return w_Fullimg1;
@@ -818,7 +818,7 @@ public class TileAds : MonoBehaviour {
 	
 	IEnumerator LoadGridTileAdsTextureFromFile_1()
 	{
-	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + (k1+"")))
+	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + k1))
 		{
             WWW w_Fullimg1 = new WWW("file://" + Application.persistentDataPath + "/GridTileAdImg" + k1);
 			yield return w_Fullimg1;
@@ -834,7 +834,7 @@ public class TileAds : MonoBehaviour {
 
 	IEnumerator LoadGridTileAdsTextureFromFile_2()
 	{
-	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + (k2+"")))
+	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + k2))
 		{
             WWW w_Fullimg1 = new WWW("file://" + Application.persistentDataPath + "/GridTileAdImg" + k2);
 			yield return w_Fullimg1;
@@ -850,7 +850,7 @@ public class TileAds : MonoBehaviour {
 	
 	IEnumerator LoadGridTileAdsTextureFromFile_test()
 	{
-	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + (ktest+"")))
+	 	if (System.IO.File.Exists(Application.persistentDataPath + "/GridTileAdImg" + ktest))
 		{
             WWW w_Fullimg1 = new WWW("file://" + Application.persistentDataPath + "/GridTileAdImg" + ktest);
 			yield return w_Fullimg1;

@@ -156,8 +156,7 @@ public class WebViewObject : MonoBehaviour {
 
   public byte[] LoadImg(byte[] imgbyte) {
     if (webView == null) return null;
-    byte[] n = webView.Call<byte[]>("convrtByteTopng", new object[]{imgbyte});
-    return n;
+    return webView.Call<byte[]>("convrtByteTopng", new object[]{imgbyte});
   }
 
   public void EvaluateJS(string js) {
