@@ -529,7 +529,7 @@ void checkresolution()
 		// Input.mousePosition has its origin at the bottom left, while GUI rects start at the top
 		// left. Flipping the y value lets it be compared with the GUI bands below, for example
 		// 0.18–0.3 of the height.
-		float ScrollPosition = Screen.height - Input.mousePosition.y;
+		float pointerY = Screen.height - Input.mousePosition.y;
 		GUI.DrawTexture (new Rect(0,0, Screen.width, Screen.height), background);
 		// Layout is authored for a 480×800 reference screen. Texture pixel sizes are scaled by
 		// Screen.width/480 and Screen.height/800.
@@ -553,7 +553,7 @@ void checkresolution()
 	
 		// Drag scrolling applies only while the pointer is over the text band. A drag counts only
 		// if it began there (touchcancel set on Began).
-		if((ScrollPosition> (Screen.height * (0.18f))) && (ScrollPosition< (Screen.height * (0.3f)))){
+		if((pointerY> (Screen.height * (0.18f))) && (pointerY< (Screen.height * (0.3f)))){
 			if(Input.touchCount > 0)
 			{
 				if (Input.GetTouch(0).phase == TouchPhase.Began){
@@ -609,7 +609,7 @@ void checkresolution()
 
 	public static void Mywindow3(int id) {
 		
-		float ScrollPosition=Screen.height - Input.mousePosition.y;
+		float pointerY=Screen.height - Input.mousePosition.y;
 		GUI.DrawTexture (new Rect(0,0, Screen.width, Screen.height), background);
 		GUI.DrawTexture(new Rect( Screen.width * 0.02f , Screen.height * 0.05f, Screen.width * roundbg.width/480.0f , Screen.height * roundbg.height/800.0f), roundbg);
 		if(GUI.Button(new Rect(	Screen.width*0.87f, Screen.height * 0.016f ,  Screen.height * close.height *1.2f/800.0f, Screen.height * close.height * 1.2f /800.0f ), string.Empty,BroadcastSkin.customStyles[9]))
@@ -625,7 +625,7 @@ void checkresolution()
 		
 		GUI.DrawTexture(new Rect( Screen.width * 0.0322f , Screen.height * 0.18f, Screen.width * bigtext.width/480.0f , Screen.height * bigtext.height/800.0f), bigtext);
 		
-		if((ScrollPosition> (Screen.height * (0.18f))) && (ScrollPosition< (Screen.height * (0.7f)))){
+		if((pointerY> (Screen.height * (0.18f))) && (pointerY< (Screen.height * (0.7f)))){
 			if(Input.touchCount > 0)
 			{
 				if (Input.GetTouch(0).phase == TouchPhase.Began){
@@ -699,7 +699,7 @@ void checkresolution()
 	}
 
 	public static void Mywindow2(int id) {
-		float ScrollPosition=Screen.height - Input.mousePosition.y;
+		float pointerY=Screen.height - Input.mousePosition.y;
 		if(isImage == true)
 		{	
 			GUI.DrawTexture (new Rect(0,0, Screen.width, Screen.height), background);
@@ -718,7 +718,7 @@ void checkresolution()
 			GUI.Label(new Rect( Screen.width * 0.02f , Screen.height * 0.1f, Screen.width * roundbg.width/480.0f , Screen.height * bluestrip.height/800.0f),broadcastHeader,BroadcastSkin.customStyles[6]);
 			
 			GUI.DrawTexture(new Rect( Screen.width * 0.0322f , Screen.height * 0.18f, Screen.width * smalltextbg.width/480.0f , Screen.height * smalltextbg.height/800.0f), smalltextbg);
-			if((ScrollPosition> (Screen.height * (0.18f))) && (ScrollPosition< (Screen.height * (0.3f)))){
+			if((pointerY> (Screen.height * (0.18f))) && (pointerY< (Screen.height * (0.3f)))){
 				if(Input.touchCount > 0)
 				{
 					if (Input.GetTouch(0).phase == TouchPhase.Began){
@@ -755,7 +755,7 @@ void checkresolution()
 			// In the image-list band touchcancel has the opposite meaning from the text band.
 			// False lets drags move scrollPosition1, so a touch that began in one band does not
 			// scroll the other.
-			if(ScrollPosition> (Screen.height * (0.35f)) && (ScrollPosition < (Screen.height * (0.86f))) ){
+			if(pointerY> (Screen.height * (0.35f)) && (pointerY < (Screen.height * (0.86f))) ){
 				if(Input.touchCount > 0)
 				{
 					if (Input.GetTouch(0).phase == TouchPhase.Began){

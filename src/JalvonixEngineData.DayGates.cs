@@ -520,7 +520,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 	/// Replaces each plain space with "%20" and keeps all other characters, for use in a URL query.
 	/// Null in gives null out; an empty string gives an empty string.
 	/// </summary>
-	public string removeWhiteSpace (string s){
+	public string encodeSpaces (string s){
 		if (s != null) {
 			char[] charArray = s.ToCharArray ();
 			

@@ -858,17 +858,17 @@ public	void FullNavigationCounter()
 		
 		if(FullAds_Counter>1)
 		{
-			tmpcnt=1;
+			tmpfullnavigationcnt=1;
 		}
 		else
 		{
-			tmpcnt=0;
+			tmpfullnavigationcnt=0;
 		}
 		
 		if(temp_FullAds_Counter!=0 && FullAds_Counter!=0)
 		{
 			
-			if(tmpcnt>0 && temp_FullAds_Counter==FullAds_Counter-tmpcnt)
+			if(tmpfullnavigationcnt>0 && temp_FullAds_Counter==FullAds_Counter-tmpfullnavigationcnt)
 			{
 				PlayerPrefs.SetInt("FULLNAVIGATION_CALL",0);
 
@@ -904,17 +904,17 @@ public void RectNavigationCounter()
 		
 		if(RectAds_Counter>1)
 		{
-			tmpcnt1=1;
+			tmpRectnavigationcnt=1;
 		}
 		else
 		{
-			tmpcnt1=0;
+			tmpRectnavigationcnt=0;
 		}
 		
 		if(temp_RectAds_Counter!=0 && RectAds_Counter!=0)
 		{
 			
-			if(tmpcnt1>0 && temp_RectAds_Counter==RectAds_Counter-tmpcnt1)
+			if(tmpRectnavigationcnt>0 && temp_RectAds_Counter==RectAds_Counter-tmpRectnavigationcnt)
 			{
 				PlayerPrefs.SetInt("RECTNAVIGATION_CALL",0);
 			}
@@ -966,8 +966,8 @@ public void RectNavigationCounter()
 		if(temp_FullAds_LevelSuccess!=0 && FullAds_LevelSuccess!=0)
 		{
 			
-			// Unlike the navigation counters, there is no tmpcnt > 0 guard here. With a target of
-			// 1, FULLLEVEL_CALL and SHOWFULL_LEVEL are both cleared on the same win.
+			// Unlike the navigation counters, there is no tmpfullnavigationcnt > 0 guard here. With a
+			// target of 1, FULLLEVEL_CALL and SHOWFULL_LEVEL are both cleared on the same win.
 			if(temp_FullAds_LevelSuccess==FullAds_LevelSuccess-tmpfullsuccesscnt)
 			{
 				PlayerPrefs.SetInt("FULLLEVEL_CALL",0);

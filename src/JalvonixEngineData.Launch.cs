@@ -377,20 +377,20 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 	private void Find_UserAgent()
 	{
-		done = webViewObject.GetUserAgent1();
-		done1 = webViewObject.StartTimer();
-		done2 = webViewObject.GetUserAgent1();
+		firstUserAgent = webViewObject.GetUserAgent1();
+		startTimerResult = webViewObject.StartTimer();
+		deviceUserAgent = webViewObject.GetUserAgent1();
 		StartCoroutine("WaitforUserAgent");
-		if (done2 != "not assigned")
+		if (deviceUserAgent != "not assigned")
 		{
-			UserAgent = done2;
+			UserAgent = deviceUserAgent;
 		}
 	}
 
 	IEnumerator WaitforUserAgent()
 	{
 		yield return new WaitForSeconds(0.2f);
-		if (done2 == "not assigned")
+		if (deviceUserAgent == "not assigned")
 		{
 			StopCoroutine("WaitforUserAgent");
 			getuseragent();
@@ -404,10 +404,10 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 	void getuseragent()
 	{
-		done2 = webViewObject.GetUserAgent1();
-		if (done2 != "not assigned")
+		deviceUserAgent = webViewObject.GetUserAgent1();
+		if (deviceUserAgent != "not assigned")
 		{
-			UserAgent = done2;
+			UserAgent = deviceUserAgent;
 		}
 
 		PlayerPrefs.SetString("user_Agent", UserAgent);
@@ -500,13 +500,13 @@ public partial class JalvonixEngineData : MonoBehaviour
 	public void ReadConfig()
 	{
 		PhoneModel = SystemInfo.deviceModel;
-		PhoneModel = removeWhiteSpace(PhoneModel);
+		PhoneModel = encodeSpaces(PhoneModel);
 		DeviceName = SystemInfo.deviceName;
 
 		PhoneLanguage = Application.systemLanguage.ToString();
 		ApplicationLanguage = "English";
 		OSVersion = SystemInfo.operatingSystem;
-		OSVersion = removeWhiteSpace(OSVersion);
+		OSVersion = encodeSpaces(OSVersion);
 		OperatorName = "AIRCEL";
 		IMEI = webViewObject.GetDeviceId();
 		IMSI = webViewObject.GetIMSI();

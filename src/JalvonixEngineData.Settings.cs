@@ -271,21 +271,21 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						/* BannerDataSDK + SDK NAvigation */
 
-						res1 = JsonMapper.ToJson(jsonObject[0]);
+						bannerHeaderJson = JsonMapper.ToJson(jsonObject[0]);
 
-						res2 = JsonMapper.ToJson(jsonObject[1]);
+						bannerFooterJson = JsonMapper.ToJson(jsonObject[1]);
 
-						res3 = JsonMapper.ToJson(jsonObject[2]);
+						fullAdsJson = JsonMapper.ToJson(jsonObject[2]);
 
-						res4 =  JsonMapper.ToJson(jsonObject[3]);
+						rectAdsJson =  JsonMapper.ToJson(jsonObject[3]);
 
 						/* BroadCast NAvigation */
 
-						res5 =  JsonMapper.ToJson(jsonObject[4]);
+						broadcastJson =  JsonMapper.ToJson(jsonObject[4]);
 
 						/* Wait Timer NAvigation */
 
-						res6 =  JsonMapper.ToJson(jsonObject[5]);
+						waitTimerJson =  JsonMapper.ToJson(jsonObject[5]);
 
 
 
@@ -293,7 +293,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						string parseBannerDataSDK;
 
-						BannerDataSDK = JsonMapper.ToObject(res1);
+						BannerDataSDK = JsonMapper.ToObject(bannerHeaderJson);
 
 						parseBannerDataSDK = JsonMapper.ToJson(BannerDataSDK[0]);
 
@@ -366,7 +366,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						string parse_footerJsonData;
 
-						footerJsonData = JsonMapper.ToObject(res2);
+						footerJsonData = JsonMapper.ToObject(bannerFooterJson);
 
 						parse_footerJsonData = JsonMapper.ToJson(footerJsonData[0]);
 
@@ -423,7 +423,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						JsonData FullAdsData;
 
-						FullAdsData = JsonMapper.ToObject(res3);
+						FullAdsData = JsonMapper.ToObject(fullAdsJson);
 
 						Arr_FullNavigationCounter = new ArrayList();
 
@@ -570,7 +570,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						JsonData RecAdsData;
 
-						RecAdsData = JsonMapper.ToObject(res4);
+						RecAdsData = JsonMapper.ToObject(rectAdsJson);
 
 
 
@@ -708,7 +708,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						JsonData BroadCastData;
 
-						BroadCastData = JsonMapper.ToObject(res5);
+						BroadCastData = JsonMapper.ToObject(broadcastJson);
 
 						Arr_broadcastCounter = new ArrayList();
 
@@ -740,7 +740,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 						JsonData WaitTimerData;
 
-						WaitTimerData = JsonMapper.ToObject(res6);
+						WaitTimerData = JsonMapper.ToObject(waitTimerJson);
 
 
 
@@ -1055,7 +1055,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 	/// <summary>
 	/// All rects are scaled from a 480x800 layout to the current screen size.
 	/// </summary>
-	void MyWindow2(int id)
+	void DontKeepActivityWindow(int id)
 	{
 
 		GUI.Label(new Rect(Screen.width*8f/480f,Screen.height*24f/800f,Screen.width*320f/480f,Screen.height*280f/800f),Setmessage,customskin.customStyles [12]);
@@ -1065,7 +1065,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 			webViewObject.openSetting();
 		}
 	}
-	void MyWindow1(int id)
+	void PolicyValidationWindow(int id)
 
 	{
 
@@ -1102,7 +1102,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), Full_bg);
 
-		GUI.Window (0, new Rect (Screen.width*70f/480f, Screen.height*195f/800f, Screen.width*340f/480f, Screen.height*400f/800f), MyWindow2, "Note", boxStyle);
+		GUI.Window (0, new Rect (Screen.width*70f/480f, Screen.height*195f/800f, Screen.width*340f/480f, Screen.height*400f/800f), DontKeepActivityWindow, "Note", boxStyle);
 
 		// The skin is reset so later OnGUI drawing does not inherit customskin.
 		GUI.skin = null;
@@ -1141,7 +1141,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), Full_bg);
 
-		GUI.Window (0, new Rect (Screen.width*100f/480f, Screen.height*300f/800f, Screen.width*300f/480f, Screen.height*200f/800f), MyWindow1, "Note", boxStyle);
+		GUI.Window (0, new Rect (Screen.width*100f/480f, Screen.height*300f/800f, Screen.width*300f/480f, Screen.height*200f/800f), PolicyValidationWindow, "Note", boxStyle);
 	}
 
 

@@ -244,12 +244,12 @@ public partial class JalvonixEngineData : MonoBehaviour {
 	public static ArrayList Arr_RectLevelSuccessCounter=null;
 	public static ArrayList Arr_RectLevelFailedCounter=null;
 
-    public static string res1 = "NA";
-    public static string res2 = "NA";
-    public static string res3 = "NA";
-    public static string res4 = "NA";
-    public static string res5 = "NA";
-    public static string res6 = "NA";
+    public static string bannerHeaderJson = "NA";
+    public static string bannerFooterJson = "NA";
+    public static string fullAdsJson = "NA";
+    public static string rectAdsJson = "NA";
+    public static string broadcastJson = "NA";
+    public static string waitTimerJson = "NA";
 
     public static string waittimercycle = "NA";
 
@@ -388,9 +388,9 @@ public partial class JalvonixEngineData : MonoBehaviour {
 
     string caldays = "0";
 	public static bool ShowBroadcastValue = false;
-	string done = string.Empty;
-    string done1 = string.Empty;
-    string done2 = string.Empty;
+	string firstUserAgent = string.Empty;
+    string startTimerResult = string.Empty;
+    string deviceUserAgent = string.Empty;
 
     bool onecall = true;
     bool initAdmob = true;
@@ -530,8 +530,8 @@ public partial class JalvonixEngineData : MonoBehaviour {
     /// </summary>
     public static int firsttime = 2;
     public static int TempPromptCount = 0;
-    public static int tmpcnt = 0;
-    public static int tmpcnt1 = 0;
+    public static int tmpfullnavigationcnt = 0;
+    public static int tmpRectnavigationcnt = 0;
     public static int tmpcnt2 = 0;
     public static int tmpcnt3 = 0;
     public static string NetworkName = "NA";

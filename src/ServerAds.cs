@@ -908,12 +908,12 @@ public class ServerAds : MonoBehaviour
 		www_gh1.Dispose();
 	}
 
-	public void getAdsDetails1(string Pid, string DUC, string IMEI, string EngindVersion, int w, int h, string NetworkType, string NetworkName)
+	public void getAdsDetails1(string Pid, string DUC, string IMEI, string EngineVersion, int w, int h, string NetworkType, string NetworkName)
 	{
 		UTF8Encoding encoding = new UTF8Encoding();
 		postHeader = new Hashtable();
 		// Each text value is XML-escaped, so a '<' or '&' in it cannot break the envelope.
-		xmlPostData = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><getAdsDetails1 xmlns=\"http://tempuri.org/\"><Pid>" + SecurityElement.Escape(Pid) + "</Pid><DUC>" + SecurityElement.Escape(DUC) + "</DUC><IMEI>" + SecurityElement.Escape(IMEI) + "</IMEI><version>" + SecurityElement.Escape(EngindVersion) + "</version><W>" + w + "</W><H>" + h + "</H><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name></getAdsDetails1></soap:Body></soap:Envelope>";
+		xmlPostData = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><getAdsDetails1 xmlns=\"http://tempuri.org/\"><Pid>" + SecurityElement.Escape(Pid) + "</Pid><DUC>" + SecurityElement.Escape(DUC) + "</DUC><IMEI>" + SecurityElement.Escape(IMEI) + "</IMEI><version>" + SecurityElement.Escape(EngineVersion) + "</version><W>" + w + "</W><H>" + h + "</H><Network_Type>" + SecurityElement.Escape(NetworkType) + "</Network_Type><Network_Name>" + SecurityElement.Escape(NetworkName) + "</Network_Name></getAdsDetails1></soap:Body></soap:Envelope>";
 		postHeader.Add("Content-Type", "text/xml");
 		// Content-Length is the UTF-8 byte count of the body that is sent.
 		postHeader.Add("Content-Length", encoding.GetByteCount(xmlPostData));
@@ -943,12 +943,12 @@ public class ServerAds : MonoBehaviour
 		getAdsDetails1(JalvonixEngineData.Offset, JalvonixEngineData.DUC, JalvonixEngineData.IMEI, JalvonixEngineData.EngVerNo, Screen.width, Screen.height, JalvonixEngineData.NetResponse, JalvonixEngineData.NetworkName);
 	}
 
-	public static void AdsGUI_Header(string Str1, bool bool1)
+	public static void AdsGUI_Header(string html, bool isDestroy)
 	{
 		if (showBannewAds == 1)
 		{
 			Debug.Log("HEADERADS CALLED");
-			JalvonixEngineData.webViewObject1.setBannerHeaderView("77", Str1, headerShowId + "@H", 2, Screen.width, Screen.height, migAdsw1, migAdsh1, migy1, migx1, bool1);
+			JalvonixEngineData.webViewObject1.setBannerHeaderView("77", html, headerShowId + "@H", 2, Screen.width, Screen.height, migAdsw1, migAdsh1, migy1, migx1, isDestroy);
 		}
 		if (!PlayerPrefs.HasKey("IsFirstLaunch"))
 		{
@@ -957,12 +957,12 @@ public class ServerAds : MonoBehaviour
 		}
 	}
 
-	public static void AdsGUI_Footer(string Str2, bool bool2)
+	public static void AdsGUI_Footer(string html, bool isDestroy)
 	{
 		if (showBannewAds == 1)
 		{
 			Debug.Log("FOOTERADS CALLED");
-			JalvonixEngineData.webViewObject1.setBannerFooterView("77", Str2, footerShowId + "@F", 2, Screen.width, Screen.height, migAdsw2, migAdsh2, migy2, migx2, bool2);
+			JalvonixEngineData.webViewObject1.setBannerFooterView("77", html, footerShowId + "@F", 2, Screen.width, Screen.height, migAdsw2, migAdsh2, migy2, migx2, isDestroy);
 		}
 	}
 

@@ -52,7 +52,7 @@ public class TileAds : MonoBehaviour {
 	public static bool showTileAdsFirstTime=false;
 	
 	bool bHitTiles;
-	bool b, bb;
+	bool timerRequested, timerStarted;
 	public string dt9;
 
 	private string getSavedVal = string.Empty;
@@ -98,10 +98,10 @@ public class TileAds : MonoBehaviour {
 			start();
 		}
 		
-		if(b && !bb)
+		if(timerRequested && !timerStarted)
 		{
 			StartCoroutine("Timer");
-			bb=true;
+			timerStarted=true;
 		}
 		
 	}
@@ -253,15 +253,15 @@ public class TileAds : MonoBehaviour {
 
 	public void getListValue()
 	{
-		int strTotalCount = TileList.Count;
-		int strTotalCount1 = strTotalCount - 1;
+		int totalCount = TileList.Count;
+		int lastIndex = totalCount - 1;
 		
-		TotalListCount=strTotalCount;
+		TotalListCount=totalCount;
 
-		strArrTileAdsData = new string[strTotalCount];
+		strArrTileAdsData = new string[totalCount];
 		TileListIcon.Clear();
 		TileGridIcon.Clear();
-		for (int i = 0; i <= strTotalCount1; i++)
+		for (int i = 0; i <= lastIndex; i++)
 		{
 			TileAdName = TileList[i].sName;
 			TileAdPkjId = TileList[i].sPkjId;
@@ -378,7 +378,7 @@ public class TileAds : MonoBehaviour {
 	}
 	
 	int l;
-	byte[] t, t2;
+	byte[] gridImageBytes, t2;
 	
 	public IEnumerator GridTileImgFromServer(string strUri)
 	{
@@ -391,9 +391,9 @@ public class TileAds : MonoBehaviour {
 			WUri.LoadImageIntoTexture(txture);
 			// The raw downloaded bytes are saved, not the decoded texture, so the file keeps the
 			// server's image format.
-			t = WUri.bytes;
+			gridImageBytes = WUri.bytes;
 			
-			SaveTextureToFile(t, "GridTileAdImg" + l); 
+			SaveTextureToFile(gridImageBytes, "GridTileAdImg" + l); 
 			// l advances on failure as well, so file numbers stay aligned with list indices; a
 			// failed index simply has no file.
 			l = l + 1;
@@ -418,11 +418,11 @@ public class TileAds : MonoBehaviour {
 	/// <summary>
 	/// FileMode.Create overwrites any image already stored under this name.
 	/// </summary>
-	private void SaveTextureToFile(byte[] t1, string filename)
+	private void SaveTextureToFile(byte[] bytes, string filename)
 	{
 		FileStream f = File.Open(Application.persistentDataPath + "/" + filename, FileMode.Create);
 		BinaryWriter w = new BinaryWriter (f);
-		w.Write(t1);
+		w.Write(bytes);
 		f.Close();
 	}
 	
@@ -490,8 +490,8 @@ public class TileAds : MonoBehaviour {
 					}
 					
 					GetStringValue = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
-					string istrdata = GetStringValue[k];
-					arrStrData1 = Regex.Split(istrdata,"@");
+					string iStrData1 = GetStringValue[k];
+					arrStrData1 = Regex.Split(iStrData1,"@");
 		
 					tPkjId = arrStrData1[1];
 					bPkjId = JalvonixEngineData.webViewObject.IsAppExist(tPkjId);
@@ -562,7 +562,7 @@ public class TileAds : MonoBehaviour {
 			}
 			else if(bPkjId1 == boolPkjName)
 			{
-				string[] istrdata = null;
+				string[] arrStrData1 = null;
 				while(true)
 				{
 					k1 = k1 + 3;
@@ -580,9 +580,9 @@ public class TileAds : MonoBehaviour {
 					
 					GetStringValue1 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
 					string iStrData1 = GetStringValue1[k1];
-					istrdata = Regex.Split(iStrData1,"@");
+					arrStrData1 = Regex.Split(iStrData1,"@");
 		
-					tPkjId1 = istrdata[1];
+					tPkjId1 = arrStrData1[1];
 					bPkjId1 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId1);
 						
 					if(bPkjId1 == false)
@@ -593,9 +593,9 @@ public class TileAds : MonoBehaviour {
 				
 				if(!bShowMoreApps)
 				{
-					tName1 = istrdata[0];
-					tLink1 = istrdata[2];
-					tHtml1 = istrdata[3];
+					tName1 = arrStrData1[0];
+					tLink1 = arrStrData1[2];
+					tHtml1 = arrStrData1[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile_1());
 				}
@@ -644,7 +644,7 @@ public class TileAds : MonoBehaviour {
 			}
 			else if(bPkjId2 == boolPkjName)
 			{
-				string[] istrdata = null;
+				string[] arrStrData1 = null;
 				while(true)
 				{
 					k2 = k2 + 3;
@@ -661,9 +661,9 @@ public class TileAds : MonoBehaviour {
 					
 					GetStringValue2 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
 					string iStrData1 = GetStringValue2[k2];
-					istrdata = Regex.Split(iStrData1,"@");
+					arrStrData1 = Regex.Split(iStrData1,"@");
 		
-					tPkjId2 = istrdata[1];
+					tPkjId2 = arrStrData1[1];
 					bPkjId2 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId2);
 						
 					if(bPkjId2 == false)
@@ -674,9 +674,9 @@ public class TileAds : MonoBehaviour {
 				
 				if(!bShowMoreApps)
 				{
-					tName2 = istrdata[0];
-					tLink2 = istrdata[2];
-					tHtml2 = istrdata[3];
+					tName2 = arrStrData1[0];
+					tLink2 = arrStrData1[2];
+					tHtml2 = arrStrData1[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile_2());
 				}
@@ -734,7 +734,7 @@ public class TileAds : MonoBehaviour {
 			}
 			else if(bPkjId3 == boolPkjName)
 			{
-				string[] istrdata = null;
+				string[] arrStrData1 = null;
 				while(true)
 				{
 					ktest = ktest + 1;
@@ -751,9 +751,9 @@ public class TileAds : MonoBehaviour {
 					
 					GetStringValue3 = PlayerPrefsXtiles.GetStringArray("TileAdsIndex");
 					string iStrData2 = GetStringValue3[ktest];
-					istrdata = Regex.Split(iStrData2,"@");
+					arrStrData1 = Regex.Split(iStrData2,"@");
 		
-					tPkjId3 = istrdata[1];
+					tPkjId3 = arrStrData1[1];
 					bPkjId3 = JalvonixEngineData.webViewObject.IsAppExist(tPkjId3);
 						
 					if(bPkjId3 == false)
@@ -765,9 +765,9 @@ public class TileAds : MonoBehaviour {
 				
 				if(!bShowMoreApps)
 				{
-					tName3 = istrdata[0];
-					tLink3 = istrdata[2];
-					tHtml3 = istrdata[3];
+					tName3 = arrStrData1[0];
+					tLink3 = arrStrData1[2];
+					tHtml3 = arrStrData1[3];
 					
 					StartCoroutine(LoadGridTileAdsTextureFromFile_test());
 				}
