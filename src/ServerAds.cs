@@ -1108,31 +1108,31 @@ public class ServerAds : MonoBehaviour
 	{
 		// The font size steps with screen width: below 400 gives 18, then 20, 25 and 30, and 1080
 		// or more gives 40.
-		if (Screen.width < 400f)
+		if (Screen.width < 400)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 18;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if (Screen.width >= 400f && Screen.width < 500f)
+		else if (Screen.width >= 400 && Screen.width < 500)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 20;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if (Screen.width >= 500f && Screen.width < 700f)
+		else if (Screen.width >= 500 && Screen.width < 700)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 25;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if (Screen.width >= 700f && Screen.width < 1080f)
+		else if (Screen.width >= 700 && Screen.width < 1080)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 30;
 			customskin.customStyles[26].fontStyle = FontStyle.Normal;
 		}
-		else if (Screen.width >= 1080f)
+		else if (Screen.width >= 1080)
 		{
 			btnFont = Resources.Load("Engine/Arial 1") as Font;
 			customskin.customStyles[26].fontSize = 40;
