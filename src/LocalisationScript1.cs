@@ -191,7 +191,7 @@ using System;
 			// PlayerPrefs stores an int, so the cast to byte keeps only the low 8 bits. For
 			// example, a stored 256 becomes 0 (English) and a stored 300 becomes 44. Any result
 			// from 16 to 255 matches no branch in checklocalisation, so no field is changed.
-			localisationvalue = (byte)(PlayerPrefs.GetInt("localisationvalue"));
+			localisationvalue = (byte)PlayerPrefs.GetInt("localisationvalue");
 			
 		}
 		// This must run after localisationvalue is set. Otherwise the fields would be filled for
