@@ -16,13 +16,13 @@ public class languageMenu : MonoBehaviour
     /// Start.
     /// </summary>
     [NonSerialized] public static GameObject all_language;
-    private GameObject[] chidLan;
+    private GameObject[] childLanguages;
     /// <summary>
     /// -10 means no tile is pressed; clickUp compares this against the tile's button number, so a
     /// release only counts when it lands on the tile the press started on.
     /// </summary>
     private int selectedButton = -10;
-    private int NULL = -10;
+    private int noButton = -10;
     private byte button_1 = 1;
     private byte button_2 = 2;
     private byte button_3 = 3;
@@ -65,15 +65,15 @@ public class languageMenu : MonoBehaviour
         languageMenu.all_language.name = "all_language";
         // The prefab needs sixteen children named "0" to "15"; a missing one leaves Find returning
         // null and the rename throws.
-        this.chidLan = new GameObject[16];
+        this.childLanguages = new GameObject[16];
         int index = 0;
-        int length = this.chidLan.Length;
+        int length = this.childLanguages.Length;
         while (index < length)
         {
-            this.chidLan[index] = GameObject.Find(languageMenu.all_language.name + "/" + index);
+            this.childLanguages[index] = GameObject.Find(languageMenu.all_language.name + "/" + index);
             // Renamed to a 1-based label, the exact string clickDown and clickUp match the raycast
             // hit against.
-            this.chidLan[index].name = "childLanguage=" + (index + 1);
+            this.childLanguages[index].name = "childLanguage=" + (index + 1);
             index++;
         }
         languageMenu.all_language.SetActiveRecursively(true);
@@ -299,7 +299,7 @@ public class languageMenu : MonoBehaviour
             if (hitInfo.transform.name == "childLanguage=1" && this.selectedButton == this.button_1)
             {
                 LocalisationScript1.localisationvalue = 0;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 // Each language keeps its own running counter, raised by one and sent with the
                 // event as its value.
                 googleAnalyticsMaintian.instance.engButtonValue = googleAnalyticsMaintian.instance.engButtonValue + 1L;
@@ -309,7 +309,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=2" && this.selectedButton == this.button_2)
             {
                 LocalisationScript1.localisationvalue = 1;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.spanButtonValue = googleAnalyticsMaintian.instance.spanButtonValue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Spanish",
                     googleAnalyticsMaintian.instance.spanButtonValue);
@@ -317,7 +317,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=3" && this.selectedButton == this.button_3)
             {
                 LocalisationScript1.localisationvalue = 2;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.portugButtonValue = googleAnalyticsMaintian.instance.portugButtonValue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Portuguese",
                     googleAnalyticsMaintian.instance.portugButtonValue);
@@ -325,7 +325,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=4" && this.selectedButton == this.button_4)
             {
                 LocalisationScript1.localisationvalue = 3;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.malaysButtonValue = googleAnalyticsMaintian.instance.malaysButtonValue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Malaysian",
                     googleAnalyticsMaintian.instance.malaysButtonValue);
@@ -333,8 +333,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=5" && this.selectedButton == this.button_5)
             {
                 LocalisationScript1.localisationvalue = 4;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.arabButtonValue = googleAnalyticsMaintian.instance.arabButtonValue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Arabic",
                     googleAnalyticsMaintian.instance.arabButtonValue);
@@ -342,7 +341,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=6" && this.selectedButton == this.button_6)
             {
                 LocalisationScript1.localisationvalue = 5;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.chinvalue = googleAnalyticsMaintian.instance.chinvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Chinese",
                     googleAnalyticsMaintian.instance.chinvalue);
@@ -350,7 +349,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=7" && this.selectedButton == this.button_7)
             {
                 LocalisationScript1.localisationvalue = 6;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.frenchvalue = googleAnalyticsMaintian.instance.frenchvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "French",
                     googleAnalyticsMaintian.instance.frenchvalue);
@@ -358,7 +357,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=8" && this.selectedButton == this.button_8)
             {
                 LocalisationScript1.localisationvalue = 7;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.rusianvalue = googleAnalyticsMaintian.instance.rusianvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Russian",
                     googleAnalyticsMaintian.instance.rusianvalue);
@@ -366,7 +365,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=9" && this.selectedButton == this.button_9)
             {
                 LocalisationScript1.localisationvalue = 8;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.germanvalue = googleAnalyticsMaintian.instance.germanvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "German",
                     googleAnalyticsMaintian.instance.germanvalue);
@@ -374,7 +373,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=10" && this.selectedButton == this.button_10)
             {
                 LocalisationScript1.localisationvalue = 9;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.indonasianvalue = googleAnalyticsMaintian.instance.indonasianvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Indonasian",
                     googleAnalyticsMaintian.instance.indonasianvalue);
@@ -382,7 +381,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=11" && this.selectedButton == this.button_11)
             {
                 LocalisationScript1.localisationvalue = 10;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.thaivalue = googleAnalyticsMaintian.instance.thaivalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Thai",
                     googleAnalyticsMaintian.instance.thaivalue);
@@ -390,7 +389,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=12" && this.selectedButton == this.button_12)
             {
                 LocalisationScript1.localisationvalue = 11;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.italianvalue = googleAnalyticsMaintian.instance.italianvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Italian",
                     googleAnalyticsMaintian.instance.italianvalue);
@@ -398,7 +397,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=13" && this.selectedButton == this.button_13)
             {
                 LocalisationScript1.localisationvalue = 12;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.koreanvalue = googleAnalyticsMaintian.instance.koreanvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Korean",
                     googleAnalyticsMaintian.instance.koreanvalue);
@@ -406,7 +405,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=14" && this.selectedButton == this.button_14)
             {
                 LocalisationScript1.localisationvalue = 13;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.japanesevalue = googleAnalyticsMaintian.instance.japanesevalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Japenese",
                     googleAnalyticsMaintian.instance.japanesevalue);
@@ -414,7 +413,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=15" && this.selectedButton == this.button_15)
             {
                 LocalisationScript1.localisationvalue = 14;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.turkisvalue = googleAnalyticsMaintian.instance.turkisvalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Turkish",
                     googleAnalyticsMaintian.instance.turkisvalue);
@@ -422,7 +421,7 @@ public class languageMenu : MonoBehaviour
             else if (hitInfo.transform.name == "childLanguage=16" && this.selectedButton == this.button_16)
             {
                 LocalisationScript1.localisationvalue = 15;
-                PlayerPrefs.SetInt("localisationvalue", (int) LocalisationScript1.localisationvalue);
+                PlayerPrefs.SetInt("localisationvalue", LocalisationScript1.localisationvalue);
                 googleAnalyticsMaintian.instance.hindivalue = googleAnalyticsMaintian.instance.hindivalue + 1L;
                 googleAnalyticsMaintian.instance.Menu("Main Menu Info", "Select Language", "Hindi",
                     googleAnalyticsMaintian.instance.hindivalue);
@@ -432,7 +431,7 @@ public class languageMenu : MonoBehaviour
             Application.LoadLevel("MainScene");
         }
         // Cleared on every release so a later release cannot match an old press.
-        this.selectedButton = this.NULL;
+        this.selectedButton = this.noButton;
     }
 
     /// <summary>
