@@ -31,7 +31,7 @@ public class MyWindow : MonoBehaviour
         {
             // Layout is authored for a 480x800 screen and scaled per axis; row i sits at i*50
             // design units, so on an 800-high screen row 3 starts at y=150.
-            this.listRect[index] = new Rect((float) Screen.width * 0 / 480.0f, (float) Screen.height * this.listHeight / 800.0f, (float) Screen.width * 200 / 480.0f, (float) Screen.height * 50 / 800.0f);
+            this.listRect[index] = new Rect(Screen.width * 0 / 480.0f, Screen.height * this.listHeight / 800.0f, Screen.width * 200 / 480.0f, Screen.height * 50 / 800.0f);
             this.listHeight += 50;
             // The starting y of each row is kept so Update can ease back to it when the panel
             // expands.
@@ -63,15 +63,14 @@ public class MyWindow : MonoBehaviour
         {
             if (UnityEngine.GUI.Button(this.listRect[index], "List" + (index + 1)))
                 Debug.Log("Clickd on listed no id " + (index + 1));
-            index += -1;
+            index--;
         }
-        if (UnityEngine.GUI.Button(new Rect((float) Screen.width * 300 / 480.0f, (float) Screen.height * 400 / 800.0f, (float) Screen.width * 200 / 480.0f, (float) Screen.height * 50 / 800.0f), "Expand"))
+        if (UnityEngine.GUI.Button(new Rect(Screen.width * 300 / 480.0f, Screen.height * 400 / 800.0f, Screen.width * 200 / 480.0f, Screen.height * 50 / 800.0f), "Expand"))
         {
-            bool option = !this.isexpand;
-            this.isexpand = option;
-            Debug.Log("Expand value=" + option);
+            this.isexpand = !this.isexpand;
+            Debug.Log("Expand value=" + this.isexpand);
         }
-        UnityEngine.GUI.DrawTexture(new Rect(100.0f, 500.0f, (float) Screen.width * 43 / 480.0f, (float) Screen.height * 13 / 800.0f), this.tex);
+        UnityEngine.GUI.DrawTexture(new Rect(100.0f, 500.0f, Screen.width * 43 / 480.0f, Screen.height * 13 / 800.0f), this.tex);
     }
 
     public virtual void Main()
