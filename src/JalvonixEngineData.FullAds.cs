@@ -36,10 +36,9 @@ public partial class JalvonixEngineData  : MonoBehaviour{
 	numOfMilliseconds1 = numOfTicks / TimeSpan.TicksPerMillisecond;
 
 	long dif=numOfMilliseconds1-numOfMilliseconds;
-	double dif1=System.Convert.ToDouble(dif);
 	
 	// Milliseconds to hours. For example, 5,400,000 ms gives 1.5.
-	hour=dif1/3600000;
+	hour=System.Convert.ToDouble(dif)/3600000;
 
 	// After a full day, the daily wait-timer counts and indexes go back to zero and the window
 	// restarts from now. Earlier windows leave nothing behind.

@@ -346,7 +346,7 @@ public partial class JalvonixEngineData : MonoBehaviour
 	//Only for waiting, after wifi has in issue1 and app has issue2 will get this
 	public IEnumerator chknetworkType()
 	{
-		yield return new WaitForSeconds(1800);//1800s = 30mins or 30 minutes or 30 min
+		yield return new WaitForSeconds(1800);// 30 minutes
 		NetResponse = webViewObject.GetNetworkType();
 		PlayerPrefs.SetString("networkType", NetResponse);
 		if (NetResponse.Contains("WIFI") || NetResponse.Contains("NA"))

@@ -172,7 +172,7 @@ public class ServerAds : MonoBehaviour
 
 	private Hashtable postHeader;
 
-	private WWW w_gd;
+	private WWW w_adsDetails;
 
 	private string xmlPostData;
 
@@ -180,7 +180,7 @@ public class ServerAds : MonoBehaviour
 
 	private string xmlPostData1;
 
-	private WWW www_gh1;
+	private WWW w_getAds;
 
 	public void Awake()
 	{
@@ -780,15 +780,15 @@ public class ServerAds : MonoBehaviour
 
 	public IEnumerator WaitFor_getAdsDetails1()
 	{
-		yield return w_gd;
+		yield return w_adsDetails;
 		try
 		{
-			if (w_gd.error == null && w_gd.isDone)
+			if (w_adsDetails.error == null && w_adsDetails.isDone)
 			{
 				XmlDocument xmlDocument = new XmlDocument();
 				// With no resolver, external entities in the response are not fetched.
 				xmlDocument.XmlResolver = null;
-				xmlDocument.LoadXml(w_gd.text);
+				xmlDocument.LoadXml(w_adsDetails.text);
 				XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("getAdsDetails1Result");
 				// If several result elements are present, the last one wins.
 				foreach (XmlNode item in elementsByTagName)
@@ -820,12 +820,12 @@ public class ServerAds : MonoBehaviour
 		catch (Exception ex)
 		{
 			Debug.Log("exception...in WaitFor_getAdsDetails1" + ex.Message);
-			w_gd.Dispose();
+			w_adsDetails.Dispose();
 			StopCoroutine("waitforAdsDetails");
 			StartCoroutine("waitforAdsDetails");
 			throw ex;
 		}
-		w_gd.Dispose();
+		w_adsDetails.Dispose();
 		StopCoroutine("waitforAdsDetails");
 		// The details are fetched again after 1200 s, which is 20 minutes, whether or not the
 		// handler threw.
@@ -834,14 +834,14 @@ public class ServerAds : MonoBehaviour
 
 	public IEnumerator WaitFor_getAds1()
 	{
-		yield return www_gh1;
+		yield return w_getAds;
 		try
 		{
-			if (www_gh1.error == null && www_gh1.isDone)
+			if (w_getAds.error == null && w_getAds.isDone)
 			{
 				XmlDocument xmlDocument = new XmlDocument();
 				xmlDocument.XmlResolver = null;
-				xmlDocument.LoadXml(www_gh1.text);
+				xmlDocument.LoadXml(w_getAds.text);
 				XmlNodeList elementsByTagName = xmlDocument.GetElementsByTagName("getAdsResult");
 				string strAds = string.Empty;
 				foreach (XmlNode item in elementsByTagName)
@@ -898,14 +898,14 @@ public class ServerAds : MonoBehaviour
 			}
 			else
 			{
-				Debug.Log("error in WaitFor_getAds1" + www_gh1.error);
+				Debug.Log("error in WaitFor_getAds1" + w_getAds.error);
 			}
 		}
 		catch (Exception ex)
 		{
 			Debug.Log("Exception in WaitFor_getAds1......." + ex.Message);
 		}
-		www_gh1.Dispose();
+		w_getAds.Dispose();
 	}
 
 	public void getAdsDetails1(string Pid, string DUC, string IMEI, string EngineVersion, int w, int h, string NetworkType, string NetworkName)
@@ -918,7 +918,7 @@ public class ServerAds : MonoBehaviour
 		// Content-Length is the UTF-8 byte count of the body that is sent.
 		postHeader.Add("Content-Length", encoding.GetByteCount(xmlPostData));
 		postHeader.Add("SOAPAction", "http://tempuri.org/IAndroid/getAdsDetails1");
-		w_gd = new WWW(JalvonixEngineData.url, encoding.GetBytes(xmlPostData), postHeader);
+		w_adsDetails = new WWW(JalvonixEngineData.url, encoding.GetBytes(xmlPostData), postHeader);
 		StartCoroutine("WaitFor_getAdsDetails1");
 	}
 
@@ -930,7 +930,7 @@ public class ServerAds : MonoBehaviour
 		postHeader1.Add("Content-Type", "text/xml");
 		postHeader1.Add("Content-Length", encoding.GetByteCount(xmlPostData1));
 		postHeader1.Add("SOAPAction", "http://tempuri.org/IAndroid/getAds");
-		www_gh1 = new WWW(JalvonixEngineData.url, encoding.GetBytes(xmlPostData1), postHeader1);
+		w_getAds = new WWW(JalvonixEngineData.url, encoding.GetBytes(xmlPostData1), postHeader1);
 		Debug.Log("xmlPostData1 is" + xmlPostData1);
 		// Stopping by name first means only one response handler is active at a time.
 		StopCoroutine("WaitFor_getAds1");

@@ -139,7 +139,7 @@ public class TileAds : MonoBehaviour {
 		string strName = "GridTileAdImg";
 		// CompareTo of two equal strings returns 0, so this path ends in "/0" rather than in a
 		// grid image name.
-		string strT = deleteTexture(Application.persistentDataPath + "/" + strName.CompareTo("GridTileAdImg"));
+		deleteTexture(Application.persistentDataPath + "/" + strName.CompareTo("GridTileAdImg"));
 		
 		WWW w_tilelinkres = 
 				new WWW
@@ -942,8 +942,7 @@ public class TileAds : MonoBehaviour {
 		// The time spent away, in whole seconds: ms / 60000 * 60 is ms / 1000, so 90000 ms gives
 		// 90. With no saved pause time, pause_numOfMilliseconds stays at its last value in memory.
 		Int64 diff = Focus_numOfMilliseconds - pause_numOfMilliseconds;
-		double ss = Convert.ToDouble(diff);
-		Focus_min = ss/60000;
+		Focus_min = Convert.ToDouble(diff)/60000;
 		Focus_sec = Focus_min*60;
 		
 		// Read by Timer and compared with iRefVal; a gap too long for an int is kept as the largest.
